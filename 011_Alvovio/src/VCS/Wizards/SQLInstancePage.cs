@@ -1,0 +1,67 @@
+using System;
+using System.Data;
+using System.Windows.Forms;
+using Alvovio.VCS.Wizards;
+using CCCommonInterfaces;
+
+namespace Alvovio.VCS.Wizards
+{
+    public partial class SQLInstancePage : FormContainer.WizardPageStep
+    {
+        public SQLInstancePage()
+        {
+            InitializeComponent();
+
+        }
+
+        SQLWizardStep sqlWizardStep = new SQLWizardStep();
+        SQLWizardStepRep sqlWizardStepRep = null;
+
+        public override bool OnSetActive()
+        {
+            // The shared data set is fetched once, on first activation, and reused on later
+            // visits.
+            if (null == sqlWizardStepRep)
+            {
+                DataSet d = null;
+                ((CStep)sqlWizardStep).GetDataRW(ref d);
+                sqlWizardStepRep = d as SQLWizardStepRep;
+            }
+            return base.OnSetActive();
+        }
+
+        private void AddVolume_Click(object sender, EventArgs e)
+        {
+            VolumeList.Items.Add(VolumeName.Text);
+            VolumeName.Text = "";
+        }
+
+        public override int OnWizardNext()
+        {
+            return base.OnWizardNext();
+        }
+
+        private void button1_Click(object sender, EventArgs e)
+        {
+            // Runs before the instance is added to the list, so the replication volume row is
+            // recorded even when the name is empty. sqlWizardStepRep is only set in OnSetActive;
+            // if that has not run, this line throws.
+            sqlWizardStepRep.RegRepVolume.AddRegRepVolumeRow(RegRepVolume.Text);
+
+            // An empty name is listed as "Default instance".
+            if (string.IsNullOrEmpty(InstanceName.Text))
+            {
+                InstanceList.Items.Add("Default instance");
+            }
+            else
+            {
+                InstanceList.Items.Add(InstanceName.Text);
+            }
+
+            InstanceID.Text = "";
+            InstanceName.Text = "";
+            VolumeList.Items.Clear();
+
+        }
+    }
+}
