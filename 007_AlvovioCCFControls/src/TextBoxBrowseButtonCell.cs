@@ -27,7 +27,12 @@ namespace Alvovio.CCF.Controls
     /// <param name="dataGridViewCellStyle">The style of the parent DataGridView cell.</param>
     public override void InitializeEditingControl(int rowIndex, object initialFormattedValue, DataGridViewCellStyle dataGridViewCellStyle)
     {
-      base.InitializeEditingControl(rowIndex, initialFormattedValue, dataGridViewCellStyle);
+      // Mono's DataGridViewTextBoxCell puts its own text box in place of the grid's editing
+      // control, and Mono's grid has placed the control already, so the base runs on .NET only.
+      if (Type.GetType("Mono.Runtime") == null)
+      {
+        base.InitializeEditingControl(rowIndex, initialFormattedValue, dataGridViewCellStyle);
+      }
 
       // The grid owns one editing control that it reuses from cell to cell, so every column
       // setting is written again here on each edit.
