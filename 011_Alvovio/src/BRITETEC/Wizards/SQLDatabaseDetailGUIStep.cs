@@ -1,8 +1,7 @@
 using System.Windows.Forms;
 
-using Alvovio.BRITETEC.Wizards;
 
-namespace Alvovio.BRITETEC.Wizards
+namespace Alvovio.VCS.Wizards
 {
     /// <summary>
     /// <para> Implements the wizard step for collecting the SQL Server Database detailed 

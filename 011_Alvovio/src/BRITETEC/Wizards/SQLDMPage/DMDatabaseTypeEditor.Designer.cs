@@ -1,4 +1,4 @@
-namespace Alvovio.BRITETEC.Wizards.SQLDMPage
+namespace Alvovio.VCS.Wizards.SQLDMPage
 {
     partial class DMDatabaseTypeEditor
     {

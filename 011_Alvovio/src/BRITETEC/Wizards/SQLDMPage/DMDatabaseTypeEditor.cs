@@ -6,7 +6,7 @@ using System.Windows.Forms;
 using DotNetNameSpace = System.Xml.Serialization;
 using Alvovio.Wrappers;
 
-namespace Alvovio.BRITETEC.Wizards.SQLDMPage
+namespace Alvovio.VCS.Wizards.SQLDMPage
 {
     /// <summary>
     /// <para>This is a user editor for SQL Database type detailed monitor settings. </para>

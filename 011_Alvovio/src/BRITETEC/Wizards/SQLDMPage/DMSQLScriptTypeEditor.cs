@@ -5,7 +5,7 @@ using Alvovio.Wrappers;
 using System.ComponentModel;
 using DotNetNameSpace = System.Xml.Serialization;
 
-namespace Alvovio.BRITETEC.Wizards.SQLDMPage
+namespace Alvovio.VCS.Wizards.SQLDMPage
 {
     public partial class DMSQLScriptTypeEditor : UserControl
     {

@@ -184,5 +184,14 @@ namespace Alvovio.VCS.Wizards.Properties {
                 return ((System.Drawing.Bitmap)(obj));
             }
         }
+        
+        /// <summary>
+        ///   Looks up a localized string.
+        /// </summary>
+        internal static string WelcomePage {
+            get {
+                return ResourceManager.GetString("WelcomePage", resourceCulture);
+            }
+        }
     }
 }
