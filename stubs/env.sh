@@ -6,3 +6,7 @@ export MONO_IOMAP=all
 export MONO_REGISTRY_PATH="${TMPDIR:-/tmp}/commoncnfg-registry"
 rm -rf "$MONO_REGISTRY_PATH" && cp -r "$STUBS_DIR/registry" "$MONO_REGISTRY_PATH"
 export TEMP="${TEMP:-${TMPDIR:-/tmp}}"
+# Sign-in stand-ins check DOMAIN<TAB>user<TAB>password lines in this file.
+export STUB_ACCOUNTS="$STUBS_DIR/accounts.txt"
+# 009: SFMH InstallDir -> stubs/sfmh/ (xprtlc stand-in); the management server's state, one folder per server that is up.
+sed -i "s|@STUBS_DIR@|$STUBS_DIR|" "$MONO_REGISTRY_PATH/LocalMachine/software/alvovio/sfmh/values.xml"; export XPRTL_SERVER_DIR="${XPRTL_SERVER_DIR:-${TMPDIR:-/tmp}/sfmh-server}"; mkdir -p "$XPRTL_SERVER_DIR/127.0.0.1"
