@@ -128,6 +128,8 @@ namespace Alvovio.VCS.Wizards
             sqlWizardRepository = ds as SQLWizardStepRep;
             InitializeComponent();
             sqlInstanceDGVBindingSource.DataSource = sqlWizardRepository;
+            // Mono's DataSource setter clears DataMember, so it is set again after it.
+            sqlInstanceDGVBindingSource.DataMember = "SQLServer";
             sqlInstanceDGVBindingSource.Filter = "IsSelected = True";
         }
 

@@ -521,6 +521,11 @@ namespace Alvovio.VCS.Wizards
                     this.instanceListTreeView.Nodes[sqlInstanceRow.InstanceName].Nodes[filestreamTreeNodeName].Checked = sqlInstanceRow.IsFileStreamSelected;
                 }
 
+                // Mono raises no AfterCheck when Checked is set to the value it already has, so the
+                // flags and default rows of the services are written here on both.
+                foreach (TreeNode serviceNode in instanceNode.Nodes)
+                    selectService(sqlInstanceRow, serviceNode.Text, serviceNode.Checked);
+
                 if (sqlInstanceRow.IsSelected == true)
                 {
                     // Checking the root raises AfterCheck, which calls selectInstance and expands
