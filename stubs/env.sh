@@ -10,3 +10,5 @@ export TEMP="${TEMP:-${TMPDIR:-/tmp}}"
 export STUB_ACCOUNTS="$STUBS_DIR/accounts.txt"
 # 009: SFMH InstallDir -> stubs/sfmh/ (xprtlc stand-in); the management server's state, one folder per server that is up.
 sed -i "s|@STUBS_DIR@|$STUBS_DIR|" "$MONO_REGISTRY_PATH/LocalMachine/software/alvovio/sfmh/values.xml"; export XPRTL_SERVER_DIR="${XPRTL_SERVER_DIR:-${TMPDIR:-/tmp}/sfmh-server}"; mkdir -p "$XPRTL_SERVER_DIR/127.0.0.1"
+# vCenter stand-in (012): the inventory file vCenterDiscoveryHelper reads.
+export VCENTER_INVENTORY="$STUBS_DIR/vcenter/inventory.xml"
