@@ -558,6 +558,7 @@ namespace CommonCnfgMain
 			}			
 			catch(StepException Excp)
 			{
+				m_iExitCode = ERR_FAILURE;
 				m_objLog.LogDebugMsg(
 					0,TL_ERROR
 					, "CEngine::Run"
@@ -570,6 +571,7 @@ namespace CommonCnfgMain
 			}		
 			catch(EngineException eEx)
 			{
+				m_iExitCode = ERR_FAILURE;
 				m_objLog.LogDebugMsg(
 					0,TL_ERROR
 					, "CEngine::Run"
@@ -583,6 +585,7 @@ namespace CommonCnfgMain
 			}
 			catch(Exception Ex3)
 			{
+				m_iExitCode = ERR_FAILURE;
 				m_objLog.LogDebugMsg(
 						0,TL_ERROR
 						, "CEngine::Run"
@@ -839,6 +842,9 @@ namespace CommonCnfgMain
 			objInvkState.m_evtDone.Reset();		//Set Busy state
 			// Clears the previous pass's failure so RunExecUnitSeq does not stop on it.
 			objInvkState.m_excp = null;		//Reset the Excp pointer
+			// A thread left from an earlier pass is not this step's; WaitForSteps aborts only the
+			// thread InvokeStep sets for this pass.
+			objInvkState.m_tHandle = null;
 
 
 
@@ -1293,7 +1299,6 @@ namespace CommonCnfgMain
 						break;	//We have finished
 					}
 
-					Console.Write("{0} ",iNextIndex);
 					if(iPrevIndex != -1)
 					{
 						string strFilter;	//@abc@

@@ -1,0 +1,46 @@
+using System;
+using System.Threading;
+using CCCommonInterfaces;
+using LogFrmWork;
+
+namespace CommonCnfgMain
+{
+	/// <summary>
+	/// The state of one step while the engine runs it: the thread it runs on, its failure, the
+	/// event signalled when it is done and, for a GUI step, what the user did on its page.
+	/// </summary>
+	public class StepInvokeState
+	{
+		public IStep m_obj;
+		public Thread m_tHandle;
+		public ILogContext m_objLog;
+		public Exception m_excp;
+		public ManualResetEvent m_evtDone;
+		public enumGUIEvent m_enumGUIEvt;
+		public CCSolution.StepRow m_drStep;
+	}
+
+	/// <summary>
+	/// Takes the Next, Back or Cancel of a GUI step's page to the engine waiting on the step.
+	/// </summary>
+	public class CGUIEventHandler
+	{
+		public void OnGUIEvent(StepInvokeState objState, enumGUIEvent enumEvt)
+		{
+			objState.m_enumGUIEvt = enumEvt;
+			objState.m_evtDone.Set();
+		}
+	}
+
+	/// <summary>
+	/// The optional input XML of a solution (-i): its tables fill the steps' tables of the same
+	/// name when the steps are loaded.
+	/// </summary>
+	public class SolutionInput : System.Data.DataSet
+	{
+		public SolutionInput()
+		{
+			DataSetName = "SolutionInput";
+		}
+	}
+}
