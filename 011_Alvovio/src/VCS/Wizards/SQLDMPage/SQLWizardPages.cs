@@ -250,5 +250,85 @@ namespace Alvovio.VCS.Wizards
         {
             return string.Format(_resourceCulture, Err_40011_MultipleOlapSelectedError, arg0);
         }
+        // The messages of the SQL wizard step (010).
+        internal static string Err_30001_SQLDATA_REGREPDATA_SAME
+        {
+            get
+            {
+                return ResourceManager.GetString("Err_30001_SQLDATA_REGREPDATA_SAME", _resourceCulture);
+            }
+        }
+        internal static string Err_30005_UNEXPECTED_ERROR
+        {
+            get
+            {
+                return ResourceManager.GetString("Err_30005_UNEXPECTED_ERROR", _resourceCulture);
+            }
+        }
+        internal static string Err_30007_STORAGE_NOT_SHARED
+        {
+            get
+            {
+                return ResourceManager.GetString("Err_30007_STORAGE_NOT_SHARED", _resourceCulture);
+            }
+        }
+        internal static string Err_30015_NO_COMMON_INSTANCE
+        {
+            get
+            {
+                return ResourceManager.GetString("Err_30015_NO_COMMON_INSTANCE", _resourceCulture);
+            }
+        }
+        internal static string Err_30016_MountCreationFailedForRegRep
+        {
+            get
+            {
+                return ResourceManager.GetString("Err_30016_MountCreationFailedForRegRep", _resourceCulture);
+            }
+        }
+        internal static string Err_30002_SQL_DISCOVER_FAILEDFormat(object arg0)
+        {
+            return string.Format(_resourceCulture, ResourceManager.GetString("Err_30002_SQL_DISCOVER_FAILED", _resourceCulture), arg0);
+        }
+        internal static string Err_30004_FAILED_INSTANCESFormat(object arg0)
+        {
+            return string.Format(_resourceCulture, ResourceManager.GetString("Err_30004_FAILED_INSTANCES", _resourceCulture), arg0);
+        }
+        internal static string Err_30006_SQL_DEEP_DISCOVERY_FAILEDFormat(object arg0)
+        {
+            return string.Format(_resourceCulture, ResourceManager.GetString("Err_30006_SQL_DEEP_DISCOVERY_FAILED", _resourceCulture), arg0);
+        }
+        internal static string Err_30011_UNCOMMON_ONLINE_INSTANCE_PRESENTFormat(object arg0)
+        {
+            return string.Format(_resourceCulture, ResourceManager.GetString("Err_30011_UNCOMMON_ONLINE_INSTANCE_PRESENT", _resourceCulture), arg0);
+        }
+        internal static string Err_30012_DBMOUNT_DELETED_WARNINGFormat(object arg0)
+        {
+            return string.Format(_resourceCulture, ResourceManager.GetString("Err_30012_DBMOUNT_DELETED_WARNING", _resourceCulture), arg0);
+        }
+        internal static string Err_30014_INVALID_FILESTREAM_SHARESFormat(object arg0)
+        {
+            return string.Format(_resourceCulture, ResourceManager.GetString("Err_30014_INVALID_FILESTREAM_SHARES", _resourceCulture), arg0);
+        }
+        internal static string Err_30017_UNCOMMON_OLAP_ONLINE_INSTANCESFormat(object arg0)
+        {
+            return string.Format(_resourceCulture, ResourceManager.GetString("Err_30017_UNCOMMON_OLAP_ONLINE_INSTANCES", _resourceCulture), arg0);
+        }
+        internal static string Warn_30008_INSTANCES_WITH_DIFF_DATA_PATHSFormat(object arg0)
+        {
+            return string.Format(_resourceCulture, ResourceManager.GetString("Warn_30008_INSTANCES_WITH_DIFF_DATA_PATHS", _resourceCulture), arg0);
+        }
+        internal static string Warn_30013_DEL_OFFLINE_INST_WARNINGFormat(object arg0)
+        {
+            return string.Format(_resourceCulture, ResourceManager.GetString("Warn_30013_DEL_OFFLINE_INST_WARNING", _resourceCulture), arg0);
+        }
+        internal static string Warn_30018_UNCOMMON_OLAP_OFFLINE_INSTANCESFormat(object arg0)
+        {
+            return string.Format(_resourceCulture, ResourceManager.GetString("Warn_30018_UNCOMMON_OLAP_OFFLINE_INSTANCES", _resourceCulture), arg0);
+        }
+        internal static string Err_30010_MOUNT_FAILED_FOR_USERDBFormat(object arg0, object arg1)
+        {
+            return string.Format(_resourceCulture, ResourceManager.GetString("Err_30010_MOUNT_FAILED_FOR_USERDB", _resourceCulture), arg0, arg1);
+        }
     }
 }
