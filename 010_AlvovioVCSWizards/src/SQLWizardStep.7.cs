@@ -97,6 +97,7 @@ namespace Alvovio.VCS.Wizards
 
 		private enum TaskName
 		{
+			ChangeServiceConfig = 0,
 			FilestreamConfig,
 			SystemDataPathConfig,
 			AnalysisDatapathConfig

@@ -75,7 +75,7 @@ namespace Alvovio.VCS.Wizards
 
         private static HGroup hSQLlServiceGroup = null;
         private static bool isDNSUpdateRequiredTobeSet = true;
-        public static CCF.UMIMessageBox umiMsgBox = null;
+        public static CCF::UMIMessageBox umiMsgBox = null;
         private static SQLWizardStepRep sqlWizardRepository = null;
 
         private static SQLPluginProxy.SQLRepository sqlPluginRepository = new SQLPluginProxy.SQLRepository();
@@ -492,7 +492,7 @@ namespace Alvovio.VCS.Wizards
         {
             string displayName = sqlServerRow.InstanceName;
             if (string.IsNullOrEmpty(displayName))
-                displayName = SQLDefaultServices[(int)SQLServiceType.SQLServer];
+                displayName = SQLDefaultServices[(int)SQLServiceType.MSSQL];
 
             // Remove invalid characters
             string[] charsin = displayName.Split(Keywords.INVALID_CHARS_IN_OBJECT_NAMES.ToCharArray());
@@ -554,7 +554,7 @@ namespace Alvovio.VCS.Wizards
         private bool isDefaultInstanceRow(string instanceName)
         {
             bool isDefInstanceRow = false;
-            if (string.IsNullOrEmpty(instanceName) || string.Compare(instanceName, SQLDefaultServices[(int)SQLServiceType.SQLServer], true) == 0)
+            if (string.IsNullOrEmpty(instanceName) || string.Compare(instanceName, SQLDefaultServices[(int)SQLServiceType.MSSQL], true) == 0)
                 isDefInstanceRow = true;
 
             return isDefInstanceRow;
