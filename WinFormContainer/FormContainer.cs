@@ -104,7 +104,6 @@ namespace FormContainer
 			m_btnCancel.SetBounds(622, 48, 80, 24);
 			m_btnCancel.Text = "Cancel";
 			m_btnCancel.Click += new EventHandler(OnCancelClick);
-			m_btnBack.Anchor = m_btnNext.Anchor = m_btnCancel.Anchor = AnchorStyles.Top | AnchorStyles.Right;
 			pnlBottom.Dock = DockStyle.Bottom;
 			pnlBottom.Height = 80;
 			pnlBottom.Controls.AddRange(new Control[] { m_picStatus, m_lblStatus, m_lblProgress,
@@ -147,15 +146,15 @@ namespace FormContainer
 			return (int)Invoke(new ShowPageHandler(DoShowPage), objStep, arrLHSPanel);
 		}
 
+		/// <summary>
+		/// The window's handle is made here first, so the window (and every page added to
+		/// it) belongs to this thread and Invoke reaches it.
+		/// </summary>
 		private void RunUIThread()
 		{
-			Application.Run(this);
-		}
-
-		protected override void OnLoad(EventArgs e)
-		{
-			base.OnLoad(e);
+			CreateHandle();
 			m_evtUIReady.Set();
+			Application.Run(this);
 		}
 
 		private int DoShowPage(IStep objStep, ArrayList arrLHSPanel)

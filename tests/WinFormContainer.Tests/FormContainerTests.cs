@@ -45,8 +45,8 @@ namespace WinFormContainer.Tests
 
 	class TestPage : WizardPageStep
 	{
-		public int m_iActive, m_iBack, m_iNextResult;
-		public override bool OnSetActive() { m_iActive++; return true; }
+		public int m_iActive, m_iBack, m_iNextResult, m_iActiveThread;
+		public override bool OnSetActive() { m_iActive++; m_iActiveThread = Thread.CurrentThread.ManagedThreadId; return true; }
 		public override int OnWizardNext() { return m_iNextResult; }
 		public override int OnWizardBack() { m_iBack++; return 0; }
 	}
@@ -102,8 +102,10 @@ namespace WinFormContainer.Tests
 			TestPage page = NewPage(0);
 			Assert.Equal(0, m_container.ShowPage(page, new ArrayList { "One", "Two" }));
 
+			// The page runs on the window's own thread and belongs to it.
 			Assert.Equal(1, page.m_iActive);
-			Assert.True((bool)m_container.Invoke(new Func<bool>(() => page.Visible && m_container.Visible)));
+			Assert.NotEqual(Thread.CurrentThread.ManagedThreadId, page.m_iActiveThread);
+			Assert.True((bool)m_container.Invoke(new Func<bool>(() => page.Visible && m_container.Visible && !page.InvokeRequired)));
 			Assert.Equal("Test Wizard", m_container.Text);
 			Assert.Equal("First page", Find("m_lblTitle").Text);
 			Assert.Equal("Go >", Find("m_btnNext").Text);
