@@ -12,3 +12,7 @@ export STUB_ACCOUNTS="$STUBS_DIR/accounts.txt"
 sed -i "s|@STUBS_DIR@|$STUBS_DIR|" "$MONO_REGISTRY_PATH/LocalMachine/software/alvovio/sfmh/values.xml"; export XPRTL_SERVER_DIR="${XPRTL_SERVER_DIR:-${TMPDIR:-/tmp}/sfmh-server}"; mkdir -p "$XPRTL_SERVER_DIR/127.0.0.1"
 # vCenter stand-in (012): the inventory file vCenterDiscoveryHelper reads.
 export VCENTER_INVENTORY="$STUBS_DIR/vcenter/inventory.xml"
+# Cluster engine stand-in (010 WizardCore): the cluster configuration it reads and commits, seeded from stubs/ClusterEngine/cluster.xml.
+export VCS_CLUSTER_CONFIG="${TMPDIR:-/tmp}/commoncnfg-cluster.xml"; sed "s|@HOST@|$(hostname)|g" "$STUBS_DIR/ClusterEngine/cluster.xml" > "$VCS_CLUSTER_CONFIG"
+# Installer core stand-in (stubs/native/calneviacore): its product catalogue and this system's install state.
+export CALNEVIA_DIR="${CALNEVIA_DIR:-$STUBS_DIR/calnevia}"
