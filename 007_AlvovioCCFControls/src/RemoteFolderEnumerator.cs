@@ -141,7 +141,7 @@ namespace Alvovio.CCF.Controls
     }
 
     /// <summary>
-    /// Escapes single quotes so a value can be placed inside a quoted WQL string.
+    /// Escapes backslashes and single quotes so a value can be placed inside a quoted WQL string.
     /// </summary>
     private static string EscapeWql(string value)
     {
@@ -149,8 +149,8 @@ namespace Alvovio.CCF.Controls
       {
         return null;
       }
-      // A backslash goes before each single quote, so O'Neil becomes O\'Neil.
-      return value.Replace("'", "\\'");
+      // A backslash goes before each backslash and single quote, so \O'Neil\ becomes \\O\'Neil\\.
+      return value.Replace("\\", "\\\\").Replace("'", "\\'");
     }
   }
 }
