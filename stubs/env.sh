@@ -16,3 +16,5 @@ export VCENTER_INVENTORY="$STUBS_DIR/vcenter/inventory.xml"
 export VCS_CLUSTER_CONFIG="${TMPDIR:-/tmp}/commoncnfg-cluster.xml"; sed "s|@HOST@|$(hostname)|g" "$STUBS_DIR/ClusterEngine/cluster.xml" > "$VCS_CLUSTER_CONFIG"
 # Installer core stand-in (stubs/native/calneviacore): its product catalogue and this system's install state.
 export CALNEVIA_DIR="${CALNEVIA_DIR:-$STUBS_DIR/calnevia}"
+# Windows services stand-in (stubs/System.ServiceProcess): one state file per service in a writable copy of stubs/services.
+export CC_SERVICES_DIR="${TMPDIR:-/tmp}/commoncnfg-services"; rm -rf "$CC_SERVICES_DIR" && cp -r "$STUBS_DIR/services" "$CC_SERVICES_DIR"

@@ -48,7 +48,7 @@ internal partial class CContextHolder
     }
 }
 
-public abstract class CPluginRemoteBase:CCCommonInterfaces.IPluginRemote, IDisposable
+public abstract class CPluginRemoteBase:MarshalByRefObject, CCCommonInterfaces.IPluginRemote, IDisposable
 {
     ////////////////////////////////////
     // MANAGE SESSIONS
@@ -56,6 +56,9 @@ public abstract class CPluginRemoteBase:CCCommonInterfaces.IPluginRemote, IDispo
 
     public static string m_strCCFVersionCallee = null;
     private static CContextHolder m_CtxHolder = new CContextHolder();
+    private static int m_hLastSession = 0;
+    // The log each new session writes to; the host program points it at its log file.
+    public static ILogContext m_pSessionLog = new CLogContext(null, 0);
     WindowsImpersonationContext m_windowsImpersonationContext;
     protected int m_LCID;
 
@@ -104,25 +107,44 @@ public abstract class CPluginRemoteBase:CCCommonInterfaces.IPluginRemote, IDispo
         UndoImpersonation();
     }
 
-    public override int Commit(int hSession,ref DataSet __unnamed001,string __unnamed002)
+    public virtual int Commit(int hSession,ref DataSet __unnamed001,string __unnamed002)
     {
         int iRc = 1;
         return iRc;
     }
 
-    public override int Commit(int hSession,ref DataTable pCommitTable)
+    public virtual int Commit(int hSession,ref DataTable pCommitTable)
     {
         int iRc = 1;
         return iRc;
     }
 
-    public override int Commit(int hSession,ref string strXML) //data set
+    public virtual int Commit(int hSession,ref string strXML) //data set
     {
         int iRc = 1;
         return iRc;
     }
 
-    public override int CloseSession(int hSession)
+    public abstract int Discover(int hSession, ref string strXML);
+
+    public virtual int OpenSession(ref int hSession)
+    {
+        try
+        {
+            Monitor.Enter( m_CtxHolder );
+
+            hSession = ++m_hLastSession;
+            m_CtxHolder.AddValue(hSession, "LOG_CONTEXT", m_pSessionLog);
+        }
+        finally
+        {
+            Monitor.Exit( m_CtxHolder );
+        }
+
+        return GlobalConstants.VXCCF_SUCCESS;
+    }
+
+    public virtual int CloseSession(int hSession)
     {
         try
         {
@@ -147,7 +169,7 @@ public abstract class CPluginRemoteBase:CCCommonInterfaces.IPluginRemote, IDispo
         return logContext;
     }
 
-    public override int GetLastError(int hSession,ref string __unnamed001)
+    public virtual int GetLastError(int hSession,ref string __unnamed001)
     {
         Object oLastError = null;
         __unnamed001 = null;
@@ -161,7 +183,7 @@ public abstract class CPluginRemoteBase:CCCommonInterfaces.IPluginRemote, IDispo
         return (__unnamed001 != null) ? GlobalConstants.VXCCF_SUCCESS : GlobalConstants.VXCCFERROR;
     }
 
-    public override int SetLastError(int hSession, string __unnamed001)
+    public virtual int SetLastError(int hSession, string __unnamed001)
     {
         m_CtxHolder.AddValue(hSession, "LAST_ERROR", __unnamed001);
         int iRc = GlobalConstants.VXCCF_SUCCESS;
@@ -174,7 +196,7 @@ public abstract class CPluginRemoteBase:CCCommonInterfaces.IPluginRemote, IDispo
         return (iLCID);
     }
 
-    public override int GetCCFVersion(int hSession,string i_strVersionCaller,string i_strRuntimeCaller,string i_strCCFVersionCaller,ref string o_pstrVersionCallee,ref string o_pstrRuntimeCallee,ref string o_pstrCCFVersionCallee,ref string o_pstrError)
+    public virtual int GetCCFVersion(int hSession,string i_strVersionCaller,string i_strRuntimeCaller,string i_strCCFVersionCaller,ref string o_pstrVersionCallee,ref string o_pstrRuntimeCallee,ref string o_pstrCCFVersionCallee,ref string o_pstrError)
     {
         int iRc = 0;
         Exception oExcep = null;
@@ -218,7 +240,7 @@ public abstract class CPluginRemoteBase:CCCommonInterfaces.IPluginRemote, IDispo
         }
     }
 
-    public override sealed void Dispose()
+    public void Dispose()
     {
         Dispose(true);
         GC.SuppressFinalize(this);
@@ -285,6 +307,8 @@ public abstract partial class CPlugin:CCCommonInterfaces.IPluginProxy
             {
                 rkey = Registry.LocalMachine;
                 oRegKeyOpen = rkey.OpenSubKey(CVxCCFInfo.m_cvstrSubKey);
+                m_dwPort = (uint)(int)oRegKeyOpen.GetValue(VxRegistry.VXKEY_CCF_INFO_Port, 0);
+                m_strLocalNodeAddress = oRegKeyOpen.GetValue(VxRegistry.VXKEY_CCF_INFO_LocalNodeAddress) as string;
                 m_dwTimeout =  (uint)(int)(oRegKeyOpen.GetValue(VxRegistry.VXKEY_CCF_INFO_ClientTimeout));
 
 
@@ -322,7 +346,7 @@ public abstract partial class CPlugin:CCCommonInterfaces.IPluginProxy
         m_hSession = hContext;
     }
 
-    public override int OnCommit(DataRow pCommitRow)
+    public virtual int OnCommit(DataRow pCommitRow)
     {
         IPluginProxy pProxyPlugin = null;
         int iRc = GlobalConstants.VXCCFERROR;
@@ -332,14 +356,14 @@ public abstract partial class CPlugin:CCCommonInterfaces.IPluginProxy
         return iRc;
     }
 
-    public override unsafe int PreDiscover(int* flSynchAsynch)
+    public virtual unsafe int PreDiscover(int* flSynchAsynch)
     {
         flSynchAsynch[0] = 1;
         int iRc = 0;
         return iRc;
     }
 
-    public override unsafe int PreCommit(int* flSynchAsynch)
+    public virtual unsafe int PreCommit(int* flSynchAsynch)
     {
         flSynchAsynch[0] = 1;
         int iRc = 0;

@@ -113,14 +113,14 @@ public partial class CSQLDiscovery : CPluginRemoteBase
 
         // The system name is set first because it fills both the summary row and every instance
         // row.
+        m_nErrorCode = 0;
         SetSystemName(ref strXML);
-
-        if (0 != m_nErrorCode)
-            goto Cleanup;
 
         // Takes the lock on the shared static dataset, so concurrent Discover calls on different
         // plug-in objects run one at a time; it is released only after the XML has been produced.
         Monitor.Enter(m_dsSqlRepository);
+        try
+        {
         OnStepLoad(hSession);
 
         // The Discover table is cleared and given exactly one row per call, which carries the
@@ -131,6 +131,9 @@ public partial class CSQLDiscovery : CPluginRemoteBase
         dataRow = systemDataTable.NewRow();
         dataRow["IP"] = m_systemName;
         systemDataTable.Rows.Add(dataRow);
+
+        if (0 != m_nErrorCode)
+            goto Cleanup;
 
         m_pLogContext = GetLogContext(hSession);
         if (null == m_pLogContext)
@@ -164,7 +167,7 @@ public partial class CSQLDiscovery : CPluginRemoteBase
 
             DiscoverInstances(false);
 
-            strCPU = System.Environment.ExpandEnvironmentVariables("PROCESSOR_ARCHITECTURE");
+            strCPU = System.Environment.ExpandEnvironmentVariables("%PROCESSOR_ARCHITECTURE%");
             if (0 != String.Compare(strCPU, "x86"))
             {
                 // A second pass reads the Wow6432Node registry view to pick up 32-bit instances;
@@ -199,8 +202,11 @@ public partial class CSQLDiscovery : CPluginRemoteBase
 
         //Fill the xml discovery with new dataset
         strXML = m_dsSqlRepository.GetXml();
-
+        }
+        finally
+        {
         Monitor.Exit(m_dsSqlRepository);
+        }
 
         return m_nErrorCode;
     }
@@ -223,10 +229,11 @@ public partial class CSQLDiscovery : CPluginRemoteBase
 
         hr = 0;
         hr = CoInitializeEx(IntPtr.Zero, 0);
+        // S_OK and S_FALSE each need a matching CoUninitialize; a failure does not.
+        m_bComInitialized = (0 == hr || 1 == hr);
 
         if (0 != hr)
         {
-            m_bComInitialized = true;
 
             // 0x80010106 means COM was already initialized on this thread in a different apartment
             // mode; discovery carries on and only logs it.
