@@ -44,6 +44,25 @@ namespace CommonCnfgMain.Tests
 			GetContext(ref objCtxt);
 			objCtxt.OnGUIEvent(TestPage.s_objLast, enumGUIEvent.GUIEVENT_CANCEL);
 		}
+
+		private static bool s_bBackDone;
+
+		//Presses Back on the last page created, the first time only
+		public void BackOnce()
+		{
+			IContextInfo objCtxt = null;
+			GetContext(ref objCtxt);
+			if(!s_bBackDone)
+			{
+				s_bBackDone = true;
+				objCtxt.OnGUIEvent(TestPage.s_objLast, enumGUIEvent.GUIEVENT_BACK);
+			}
+		}
+
+		public override void ResetInputOutput(string strStepName)
+		{
+			Console.WriteLine("Reset: " + strStepName);
+		}
 	}
 
 	// A GUI step for the engine's tests (shown by the silent container)
