@@ -65,8 +65,8 @@ namespace FormContainer
 			m_btnCancel = new Button();
 
 			m_lblTitle.Font = new Font(Font, FontStyle.Bold);
-			m_lblTitle.SetBounds(12, 8, 680, 20);
-			m_lblSubTitle.SetBounds(24, 30, 670, 28);
+			m_lblTitle.SetBounds(12, 8, 770, 20);
+			m_lblSubTitle.SetBounds(24, 30, 760, 28);
 			pnlHeader.BackColor = Color.White;
 			pnlHeader.Dock = DockStyle.Top;
 			pnlHeader.Height = 62;
@@ -85,8 +85,8 @@ namespace FormContainer
 
 			m_picStatus.SetBounds(8, 6, 16, 16);
 			m_picStatus.SizeMode = PictureBoxSizeMode.StretchImage;
-			m_lblStatus.SetBounds(28, 6, 680, 16);
-			m_lblProgress.SetBounds(8, 26, 700, 16);
+			m_lblStatus.SetBounds(28, 6, 760, 16);
+			m_lblProgress.SetBounds(8, 26, 780, 16);
 			m_btnHelp.Name = "m_btnHelp";
 			m_btnBack.Name = "m_btnBack";
 			m_btnNext.Name = "m_btnNext";
@@ -96,12 +96,12 @@ namespace FormContainer
 			m_btnHelp.SetBounds(8, 48, 80, 24);
 			m_btnHelp.Text = "&Help";
 			m_btnHelp.Click += new EventHandler(OnHelpClick);
-			m_btnBack.SetBounds(448, 48, 80, 24);
+			m_btnBack.SetBounds(538, 48, 80, 24);
 			m_btnBack.Text = "< &Back";
 			m_btnBack.Click += new EventHandler(OnBackClick);
-			m_btnNext.SetBounds(530, 48, 80, 24);
+			m_btnNext.SetBounds(620, 48, 80, 24);
 			m_btnNext.Click += new EventHandler(OnNextClick);
-			m_btnCancel.SetBounds(622, 48, 80, 24);
+			m_btnCancel.SetBounds(712, 48, 80, 24);
 			m_btnCancel.Text = "Cancel";
 			m_btnCancel.Click += new EventHandler(OnCancelClick);
 			pnlBottom.Dock = DockStyle.Bottom;
@@ -116,7 +116,7 @@ namespace FormContainer
 			Controls.Add(pnlBottom);
 			Controls.Add(pnlHeader);
 
-			ClientSize = new Size(710, 520);
+			ClientSize = new Size(800, 560);
 			StartPosition = FormStartPosition.CenterScreen;
 			FormBorderStyle = FormBorderStyle.FixedDialog;
 			MaximizeBox = false;
