@@ -249,7 +249,7 @@ namespace Alvovio.Installer.Common
 				{
 					CalneVia.VALTARENRep.ProdSolutionsRow prodSoln = valtarenRepository.ProdSolutions[i];
 					StringBuilder clausePart2 = new StringBuilder();
-					foreach (CalneVia.VALTARENRep.ProdParentSolutionsRow prodParentSln in valtarenRepository.ProdParentSolutions)
+					foreach (CalneVia.VALTARENRep.ProdParentSolutionsRow prodParentSln in prodSoln.GetProdParentSolutionsRows())
 					{
 						clausePart2.Append(",'");
 						clausePart2.Append(prodParentSln.ID);
@@ -257,7 +257,7 @@ namespace Alvovio.Installer.Common
 					}
 
 					//                  Finding those host solutions, which were child solutions of this prodSolution for which qualified.
-					string parentClause =@"ID IN ('" + prodSoln.ID + @"'" + clausePart2 + @")";
+					string parentClause =@"SolutionID IN ('" + prodSoln.ID + @"'" + clausePart2 + @")";
 					DataRow[] HostfilteredSolns = valtarenRepository.HostSolutions.Select(parentClause);
 					if (HostfilteredSolns.Length > 0)
 					{ 
@@ -269,7 +269,7 @@ namespace Alvovio.Installer.Common
 						foreach(DataRow prodOptionRow in filteredProdOptions )
 						{
 							CalneVia.VALTARENRep.ProdOptionsRow prodOption = prodOptionRow as CalneVia.VALTARENRep.ProdOptionsRow;
-							string optionClause = "ID = '" + prodOption.ID + "'";
+							string optionClause = "OptionID = '" + prodOption.ID + "'";
 							DataRow[] hostOptions = valtarenRepository.HostOptions.Select(optionClause);
 							if (hostOptions.Length > 0)
 							{

@@ -26,3 +26,8 @@ namespace Alvovio.AgentPack
 		}
 	}
 }
+
+// Imported by PostInstallStep without using a type from it.
+namespace Alvovio.Installer.Logger
+{
+}
