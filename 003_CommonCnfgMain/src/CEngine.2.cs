@@ -18,6 +18,12 @@ namespace CommonCnfgMain
 	{
 		private const int ERR_EXTWIZINVALIDARGS = unchecked((int)0xC12D0003);
 		private const int INPUT_ADDROWS = 1;
+		//The ChildStep row bound last for each key (exec unit << 32 | step no), so a step that
+		//has several ChildSteps in a sequential unit runs each one's StepName in turn
+		private Hashtable m_mapStepKeyRow = Hashtable.Synchronized(new Hashtable());
+		//Set when the sequential run of a unit is over (a step with several ChildSteps there
+		//signals its own event after each of them)
+		private ManualResetEvent m_evtSeqDone = new ManualResetEvent(true);
 
 		//Starts the engine: CommonCnfgMain.exe -s <solution xml> [-e <execution unit>] [-i <input xml>] [-q]
 		[STAThread]
@@ -161,6 +167,18 @@ namespace CommonCnfgMain
 			return ERR_SUCCESS;
 		}
 
+		private static void RunExecUnitSeqThenSignal(object objEngine)
+		{
+			try
+			{
+				RunExecUnitSeq(objEngine);
+			}
+			finally
+			{
+				((CEngine)objEngine).m_evtSeqDone.Set();
+			}
+		}
+
 		//The exec unit of the last GUI page shown; fails when that page was left with Back
 		public int GetLastGUIStep(ref int lExecUnitNo)
 		{
@@ -252,6 +270,8 @@ namespace CommonCnfgMain
 					}
 				}
 			}
+
+			m_evtSeqDone.WaitOne();
 
 			for(i = 0; i < arrStates.Length; i++)
 			{
@@ -438,15 +458,10 @@ namespace CommonCnfgMain
 			return m_LCID;
 		}
 
-		//The ChildStep row of the key (exec unit << 32 | step no)
+		//The ChildStep row of the key (exec unit << 32 | step no) that BindStep bound last
 		public object GetStepInfo(long lStepKey)
 		{
-			lock(m_SolnDataSet)
-			{
-				DataRow[] arrRows = m_SolnDataSet.ChildStep.Select(string.Format("ExecUnitNo = {0} AND StepNo = {1}",
-					(int)(lStepKey >> 32), (int)(lStepKey & 0xFFFFFFFF)));
-				return arrRows.Length == 0 ? null : arrRows[0];
-			}
+			return m_mapStepKeyRow[lStepKey];
 		}
 
 		//Next, Back or Cancel on a GUI step's page, from the container

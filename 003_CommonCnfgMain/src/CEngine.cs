@@ -765,7 +765,8 @@ namespace CommonCnfgMain
 				{
 					// The sequential path runs on a pool thread through RunExecUnitSeq, and this
 					// thread goes on into WaitForSteps.
-					ThreadPool.QueueUserWorkItem(new WaitCallback(RunExecUnitSeq),this);
+					m_evtSeqDone.Reset();
+					ThreadPool.QueueUserWorkItem(new WaitCallback(RunExecUnitSeqThenSignal),this);
 				}
 				WaitForSteps(objExecRow);
 
@@ -797,6 +798,7 @@ namespace CommonCnfgMain
 			// gets a different key in each unit.
 			long lStepKey = ((long)m_lCurrExecUnit << 32) | (long)lStepNo;
 			obj = (IStep)m_mapStepNoPointer[lStepNo];
+			m_mapStepKeyRow[lStepKey] = drChildStep;	//GetStepInfo answers with the row bound last
 			obj.PutStepInfoKey(lStepKey);
 
 			if(!drChildStep.IsStepNameNull())
