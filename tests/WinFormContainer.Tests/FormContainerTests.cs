@@ -3,6 +3,7 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Data;
 using System.Threading;
+using System.Threading.Tasks;
 using System.Windows.Forms;
 using CCCommonInterfaces;
 using FormContainer;
@@ -186,6 +187,22 @@ namespace WinFormContainer.Tests
 
 			m_container.Finish();
 			Assert.True(m_container.IsDisposed || !m_container.Visible);
+		}
+
+		[Fact]
+		public void ShowMessage_FromAStepThreadAnswersTheButtonPressed()
+		{
+			m_container.ShowPage(NewPage(0), new ArrayList());
+			// Retry/Cancel/Ignore is shown as Abort/Retry/Ignore: its Abort answers Cancel.
+			Task<enumMSGResults> task = Task.Run(() => m_container.ShowMessage(null, "V-52410-301-6\n\nFailed", "",
+				enumMSGFLAGS.RetryCancelIgnore, enumMSGDEFAULTBTN.Cancel, enumMSGICON.Error, "", null));
+			AnswerMessageBox(DialogResult.Abort);
+			Assert.Equal(enumMSGResults.Cancel, task.Result);
+
+			task = Task.Run(() => m_container.ShowMessage(null, "Go on?", "", enumMSGFLAGS.MB_YESNO | enumMSGFLAGS.WARNING,
+				enumMSGDEFAULTBTN.BUTTON2, enumMSGICON.MBICON_NONE, "", null));
+			AnswerMessageBox(DialogResult.No);
+			Assert.Equal(enumMSGResults.No, task.Result);
 		}
 
 		/// <summary>Waits for the message box over the window and closes it with the answer.</summary>
