@@ -48,6 +48,13 @@ namespace Alvovio.CCF.Controls
       }
     }
 
+    protected override void OnGotFocus(EventArgs e)
+    {
+      // The grid focuses the editing control itself; what is typed belongs in the text box.
+      base.OnGotFocus(e);
+      textBox.Focus();
+    }
+
     private void textBox_TextChanged(object sender, EventArgs e)
     {
       // Tells the grid the cell is dirty, so the value is committed when the edit ends.
@@ -130,6 +137,8 @@ namespace Alvovio.CCF.Controls
 
     public void PrepareEditingControlForEdit(bool selectAll)
     {
+      // Mono's grid shows the control without focusing it.
+      textBox.Focus();
       if (selectAll)
       {
         textBox.SelectAll();

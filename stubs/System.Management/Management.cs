@@ -106,9 +106,29 @@ namespace System.Management
 
         public int Count { get { return m_items.Count; } }
 
-        public IEnumerator GetEnumerator() { return m_items.GetEnumerator(); }
+        public ManagementObjectEnumerator GetEnumerator() { return new ManagementObjectEnumerator(m_items.GetEnumerator()); }
+
+        IEnumerator IEnumerable.GetEnumerator() { return GetEnumerator(); }
 
         public void Dispose() { }
+
+        /// <summary>The framework's enumerator type, so callers compile to the framework's signatures.</summary>
+        public class ManagementObjectEnumerator : IEnumerator, IDisposable
+        {
+            List<ManagementObject>.Enumerator m_items;
+
+            internal ManagementObjectEnumerator(List<ManagementObject>.Enumerator items) { m_items = items; }
+
+            public ManagementBaseObject Current { get { return m_items.Current; } }
+
+            object IEnumerator.Current { get { return Current; } }
+
+            public bool MoveNext() { return m_items.MoveNext(); }
+
+            public void Reset() { throw new NotSupportedException(); }
+
+            public void Dispose() { }
+        }
     }
 
     public class ManagementBaseObject
