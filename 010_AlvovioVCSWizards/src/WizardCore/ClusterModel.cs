@@ -132,16 +132,25 @@ namespace Alvovio.VCS.Wizards.WizardCore
 			}
 		}
 
-		/// <summary>The resources this one depends on; null when there are none.</summary>
+		/// <summary>A copy of the resources this one depends on; null when there are none.</summary>
 		public TVector<HResource> Children
 		{
-			get { return m_vecChildren.Count == 0 ? null : m_vecChildren; }
+			get { return Copy(m_vecChildren); }
 		}
 
-		/// <summary>The resources that depend on this one; null when there are none.</summary>
+		/// <summary>A copy of the resources that depend on this one; null when there are none.</summary>
 		public TVector<HResource> Parents
 		{
-			get { return m_vecParents.Count == 0 ? null : m_vecParents; }
+			get { return Copy(m_vecParents); }
+		}
+
+		private static TVector<HResource> Copy(TVector<HResource> vec)
+		{
+			if(vec.Count == 0)
+				return null;
+			TVector<HResource> vecCopy = new TVector<HResource>();
+			vecCopy.AddRange(vec);
+			return vecCopy;
 		}
 
 		public RESOURCE_STATUS GetResourceStatus()
