@@ -104,7 +104,25 @@ namespace AgentPack.Tests
 			Assert.Equal(1, objRep.CredInputData.Count);
 			Assert.Empty(m_objContainer.Messages);
 		}
-			// The step as the engine makes it: by assembly and class name, with its context.
+			[Fact]
+		public void CredentialsPage_OnSetActive_ShowsBoundCredentialsOnce()
+		{
+			CredentialsInputPage objPage = new CredentialsInputPage();
+			DataSet ds = null;
+			objPage.GetDataRW(ref ds);
+			CredentialsInputPageRepository objRep = (CredentialsInputPageRepository)ds;
+			objRep.CredentialsInput.AddCredentialsInputRow("127.0.0.1", "14152", "DOM2", "pmadmin", "pm-secret", "nis", "127.0.0.1", "14159", false);
+			objRep.PageResetInfo[0].RePopulatePage = true;
+
+			objPage.OnSetActive();
+
+			UserCredentialsControl objCtrl = (UserCredentialsControl)objPage.Controls[0];
+			Assert.Equal(new object[] { "127.0.0.1", 14152, false, "pmadmin", "pm-secret", "DOM2", "nis" },
+				new object[] { objCtrl.PMIP, objCtrl.PMPort, objCtrl.IsLoggedInUser, objCtrl.UserName, objCtrl.Password, objCtrl.DomainName, objCtrl.DomainType });
+			Assert.False(objRep.PageResetInfo[0].RePopulatePage);
+		}
+
+		// The step as the engine makes it: by assembly and class name, with its context.
 		private IStep NewConfigurationStep(string strPMIP, string strUser, string strPassword)
 		{
 			IStep objStep = (IStep)Activator.CreateInstance("Alvovio.VCS.AgentPack", "Alvovio.VCS.AgentPack.AgentpackConfiguration").Unwrap();
