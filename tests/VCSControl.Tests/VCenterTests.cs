@@ -2,6 +2,7 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Data;
+using System.Diagnostics;
 using System.Drawing;
 using System.IO;
 using System.Linq;
@@ -172,6 +173,25 @@ namespace VCSControl.Tests
             new VCenterConfig().GetDataRW(ref ds);
             VCenterConfigRepository.SRMDetailsRow srm = ((VCenterConfigRepository)ds).SRMDetails[0];
             Assert.Equal(new[] { "console01.corp.example", "admin", " pass word" }, new[] { srm.AppHaConsoleIP, srm.AppHaConsoleUser, srm.AppHaConsolePassword });
+        }
+
+        [Fact]
+        public void SRMSolution_RunsItsPageAndSavesVCenterConfigThroughTheEngine()
+        {
+            string log = Path.Combine(Path.GetTempPath(), "vCenterSRMInput.log");
+            File.Delete(log);
+            ProcessStartInfo start = new ProcessStartInfo("mono", "CommonCnfgMain.exe -s vCenterSRM-Solution.xml -q");
+            start.WorkingDirectory = AppDomain.CurrentDomain.BaseDirectory;
+            start.UseShellExecute = false;
+            start.RedirectStandardOutput = true;
+            using (Process engine = Process.Start(start))
+            {
+                string output = engine.StandardOutput.ReadToEnd();
+                Assert.True(engine.WaitForExit(60000));
+                Assert.Equal(0, engine.ExitCode);
+                Assert.Contains("Page: ApplicationHA Console", output);
+            }
+            Assert.Contains("<SRMDetails>", File.ReadAllText(log));
         }
 
         [Fact]
