@@ -8,6 +8,7 @@
 #   stand-in's state folder ($CC_SERVICES_DIR). No encryption; any login is accepted.
 # - A batch may be "use [db]" or "SELECT col, ... FROM sys.databases | sys.database_files |
 #   sys.filegroups" (the last two for the current database); rows come from the FILE lines.
+#   Prints "ready" once every port is bound.
 import os, re, socket, struct, sys, threading
 
 HOST = "127.0.0.1"
@@ -118,9 +119,7 @@ def serve(conn, inst):
     major, minor, build = (int(x) for x in version.split(".")[:3])
     state = {"db": "master"}
     with conn:
-        if not running(inst):
-            return
-        while True:
+        while running(inst):   # a stopped service drops its connections
             kind, payload = read_msg(conn)
             if kind is None:
                 return
@@ -150,13 +149,13 @@ def listen(inst):
     s.setsockopt(socket.SOL_SOCKET, socket.SO_REUSEADDR, 1)
     s.bind((HOST, INSTANCES[inst][0]))
     s.listen(8)
-    while True:
-        conn, _ = s.accept()
-        threading.Thread(target=serve, args=(conn, inst), daemon=True).start()
+    def loop():
+        while True:
+            conn, _ = s.accept()
+            threading.Thread(target=serve, args=(conn, inst), daemon=True).start()
+    return loop
 
-def browser():
-    u = socket.socket(socket.AF_INET, socket.SOCK_DGRAM)
-    u.bind((HOST, 1434))
+def browser(u):
     while True:
         req, addr = u.recvfrom(1024)
         name = req[1:].split(b"\x00")[0].decode("ascii", "replace").upper()
@@ -168,7 +167,9 @@ def browser():
 
 if __name__ == "__main__":
     load(sys.argv[1])
-    for i in INSTANCES:
-        threading.Thread(target=listen, args=(i,), daemon=True).start()
+    for loop in [listen(i) for i in INSTANCES]:   # every port is bound before "ready"
+        threading.Thread(target=loop, daemon=True).start()
+    udp = socket.socket(socket.AF_INET, socket.SOCK_DGRAM)
+    udp.bind((HOST, 1434))
     print("ready", flush=True)
-    browser()
+    browser(udp)
