@@ -145,9 +145,8 @@ namespace Alvovio.VCS.Wizards
             string strLogFuncName = "deepDiscoverSQLInfo";
             GetLogObject().LogFunctionEntry(strLogFuncName);
 
-            sqlPluginRepository = null;
-            // With an empty instance list no discovery runs and the repository stays null, so
-            // callers that read it afterwards must handle that case.
+            sqlPluginRepository = new SQLPluginProxy.SQLRepository();
+            // With an empty instance list no discovery runs and the repository stays empty.
             if (strInstances.Length > 0)
             {
                 CSQLPluginProxy plugin = new CSQLPluginProxy();

@@ -253,6 +253,10 @@ namespace SQLWizard.Tests
 			Assert.Equal(1, row.Mode);
 			Assert.True(row.IsFileStreamSelected);
 			Assert.Equal("R:", m_rep.RegRepVolume[0].MountPoint);
+			// the database detail report is made from the repository's XML
+			StringWriter sw = new StringWriter();
+			m_rep.WriteXml(sw);
+			Assert.Contains(">SQL2008-SQLServer<", sw.ToString());
 			ConfigureAndCommit("R:");
 
 			XmlElement xGroup = Group("SQL-SQLVS");

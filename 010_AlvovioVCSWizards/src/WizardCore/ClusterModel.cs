@@ -1,6 +1,9 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
+using System.Xml;
+using System.Xml.Schema;
+using System.Xml.Serialization;
 
 namespace Alvovio.VCS.Wizards.WizardCore
 {
@@ -90,9 +93,9 @@ namespace Alvovio.VCS.Wizards.WizardCore
 	}
 
 	/// <summary>
-	/// A resource of a group. A parent depends on its children.
+	/// A resource of a group. A parent depends on its children. In a DataSet's XML it is its name.
 	/// </summary>
-	public class HResource
+	public class HResource : IXmlSerializable
 	{
 		internal HGroup m_hGroup;
 		internal TVector<HResource> m_vecChildren = new TVector<HResource>();
@@ -151,6 +154,21 @@ namespace Alvovio.VCS.Wizards.WizardCore
 			TVector<HResource> vecCopy = new TVector<HResource>();
 			vecCopy.AddRange(vec);
 			return vecCopy;
+		}
+
+		public XmlSchema GetSchema()
+		{
+			return null;
+		}
+
+		public void ReadXml(XmlReader reader)
+		{
+			reader.Skip();
+		}
+
+		public void WriteXml(XmlWriter writer)
+		{
+			writer.WriteString(Name);
 		}
 
 		public RESOURCE_STATUS GetResourceStatus()
