@@ -126,6 +126,9 @@ namespace Alvovio.VCS.Wizards
             DataSet ds = null;
             sqlWizardStep.GetDataRW(ref ds);
             sqlWizardRepository = ds as SQLWizardStepRep;
+            // Mono's grid keeps a row selected that its rebinding has dropped when the page only
+            // gets a binding context from the window; with its own, it binds here once.
+            BindingContext = new BindingContext();
             InitializeComponent();
             sqlInstanceDGVBindingSource.DataSource = sqlWizardRepository;
             // Mono's DataSource setter clears DataMember, so it is set again after it.
@@ -180,6 +183,8 @@ namespace Alvovio.VCS.Wizards
 
         public override bool OnSetActive()
         {
+            sqlInstancesDGV.SelectionChanged -= sqlInstancesDGV_SelectionChanged;
+            sqlInstancesDGV.SelectionChanged += sqlInstancesDGV_SelectionChanged;
             sqlInstancesDGV.DataSource = sqlInstanceDGVBindingSource;           
             return base.OnSetActive();
         }
@@ -192,6 +197,9 @@ namespace Alvovio.VCS.Wizards
             ret = validateUserInputs();
             if (ret == 0)
             {
+                // Mono's grid throws when SelectionChanged selects a row while the binding is
+                // cleared, so the handler is taken off first (OnSetActive puts it back).
+                sqlInstancesDGV.SelectionChanged -= sqlInstancesDGV_SelectionChanged;
                 sqlInstancesDGV.DataSource = null;
             }
             return ret;
@@ -199,6 +207,7 @@ namespace Alvovio.VCS.Wizards
 
         public override int OnWizardBack()
         {
+            sqlInstancesDGV.SelectionChanged -= sqlInstancesDGV_SelectionChanged;
             sqlInstancesDGV.DataSource = null;
             int ret = base.OnWizardNext();
             return ret;
