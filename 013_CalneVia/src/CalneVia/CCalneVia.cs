@@ -123,8 +123,7 @@ namespace CalneVia
 				if (hostRow != null)
 				{
 					// the relations cascade to the host's solutions, options and keys
-					hostRow.Delete();
-					s_valtarenRep.AcceptChanges();
+					s_valtarenRep.HostInfo.Rows.Remove(hostRow);
 				}
 			}
 			fixed (char* pHost = strHost, pDomain = strDomain)
