@@ -190,14 +190,15 @@ namespace SQLDiscovery.Tests
 			(int iFirst, string strFirst) = DiscoverOn(discovery, "<Recursive>true</Recursive><Filter>SQL2008</Filter>");
 			Assert.Equal(SQL_DBMSDRVR_NOT_LICENSED, iFirst);
 
-			(int iRc, string strXML) = DiscoverOn(discovery, "");
+			(int iRc, string strXML) = DiscoverOn(discovery, "<Filter>MSSQLSERVER</Filter>");
 
 			Assert.Equal(0, iRc);
 			SQLRepository rep = new SQLRepository();
 			CPlugin.UpdateSchema(rep);
 			rep.ReadXml(new StringReader(strXML));
 			Assert.Equal("SQL discovery completed successfully.", rep.Tables["Discover"].Rows[0]["ErrorString"]);
-			Assert.Equal(2, rep.Instances.Count);
+			Assert.Equal(1, rep.Instances.Count);
+			Assert.Equal("MSSQLSERVER", rep.Instances[0].InstanceName);
 			Assert.Equal(0, rep.Database.Rows.Count);
 		}
 
