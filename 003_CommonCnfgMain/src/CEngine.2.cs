@@ -271,7 +271,11 @@ namespace CommonCnfgMain
 				}
 			}
 
-			m_evtSeqDone.WaitOne();
+			// After a Cancel the rest of a sequential run is not waited for.
+			if(objGUIState == null || objGUIState.m_enumGUIEvt != enumGUIEvent.GUIEVENT_CANCEL)
+			{
+				m_evtSeqDone.WaitOne();
+			}
 
 			for(i = 0; i < arrStates.Length; i++)
 			{

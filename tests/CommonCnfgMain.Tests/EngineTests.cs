@@ -47,10 +47,12 @@ namespace CommonCnfgMain.Tests
 		}
 
 		[Fact]
-		public void CancelOnAPageEndsTheRun()
+		public void CancelOnAPageAbortsTheRunningStepAndEndsTheRun()
 		{
+			Stopwatch sw = Stopwatch.StartNew();
 			(int iCode, string[] arrLines) = RunEngine("-s EngineTests/Cancel.xml -q");
 			Assert.Equal(new[] { "Page: Cancelled" }, arrLines);
+			Assert.True(sw.Elapsed.TotalSeconds < 30, "the waiting step was not aborted");
 			Assert.Equal(0, iCode);
 		}
 

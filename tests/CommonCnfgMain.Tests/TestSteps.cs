@@ -33,6 +33,12 @@ namespace CommonCnfgMain.Tests
 			Console.WriteLine(strLine);
 		}
 
+		public void Wait()
+		{
+			System.Threading.Thread.Sleep(60000);
+			Console.WriteLine("Wait: ended");
+		}
+
 		public void Fail()
 		{
 			throw new StepException(unchecked((int)0xC12D0100), "failed on purpose");
