@@ -191,7 +191,8 @@ namespace SQLWizardPages.Tests
 			string strHtml = File.ReadAllText(Path.Combine(Path.GetTempPath(), "SQLDatabaseDetailReport.htm"));
 			foreach(TreeNode node in new[] { inst, inst.Nodes[0], inst.Nodes[1] })
 				Assert.Contains("id=\"" + node.FullPath.Replace("'", "&#39;") + "\"", strHtml.Replace("'", "&#39;"));
-			Assert.True(Field<Panel>(page, "panelLegend").Visible || !page.Visible);
+			// an instance off shared storage: the legend, not the "click Next" status
+			Assert.DoesNotContain(Msg("Info_40001_ClickNextDatabaseDetailPage"), m_gui.m_status);
 		}
 
 		[Fact]
@@ -239,8 +240,8 @@ namespace SQLWizardPages.Tests
 		{
 			SQLWizardStepRep.SQLFileDetailMonitorRow rowScript;
 			SQLDMConfigPage page = NewDMPage("DB_Monitor", out rowScript);
-			// the grid shows the selected instance's rows (Mono keeps DataMember)
-			Assert.Equal(1, Field<BindingSource>(page, "sqlInstanceDGVBindingSource").Count);
+			// the grid lists the selected instance and hands it to the editor
+			Assert.Same(m_rep.SQLServer[0], Field<Alvovio.VCS.Wizards.SQLDMPage.SQLDMInputEditor>(page, "sqlDMEditorControl").SQLInstance);
 
 			Assert.NotEqual(0, page.OnWizardNext());
 			Assert.StartsWith(Msg("Err_40002_EmptyDMDatabaseList"), m_gui.m_status[m_gui.m_status.Count - 1]);
