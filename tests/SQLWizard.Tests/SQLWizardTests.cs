@@ -6,6 +6,9 @@ using System.Diagnostics;
 using System.Drawing;
 using System.IO;
 using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Threading;
 using System.Xml;
 using Alvovio.CCF.UMIFramework;
 using Alvovio.VCS.Wizards;
@@ -46,21 +49,34 @@ namespace SQLWizard.Tests
 
 	/// <summary>
 	/// Starts the SQL Server stand-in and the node's plug-in host (127.0.0.1) that the SQL
-	/// discovery talks to, and stops them at the end.
+	/// discovery talks to, and stops them at the end. Test runs that start a node take turns by
+	/// holding port 7473 (as the SQL discovery tests do); a node started by hand answers instead.
 	/// </summary>
 	public class NodeFixture : IDisposable
 	{
 		public static readonly string Bin = AppDomain.CurrentDomain.BaseDirectory;
 		private readonly Process m_procSql, m_procHost;
+		private readonly TcpListener m_lstTurn = new TcpListener(IPAddress.Loopback, 7473);
 
 		public NodeFixture()
 		{
+			for (DateTime dtEnd = DateTime.UtcNow.AddMinutes(10); ; Thread.Sleep(500))
+			{
+				try
+				{
+					m_lstTurn.Start();
+					break;
+				}
+				catch (SocketException) when (DateTime.UtcNow < dtEnd)
+				{
+				}
+			}
 			string strStubs = Path.Combine(Bin, "..", "stubs", "sqlserver");
-			m_procSql = Start("python3", string.Format("\"{0}\" \"{1}\"", Path.Combine(strStubs, "tds_responder.py"), Path.Combine(strStubs, "databases.txt")), "ready");
-			m_procHost = Start("mono", "PluginHost.exe SQLDiscovery", "Serving CSQLDiscovery");
+			m_procSql = Start("python3", string.Format("\"{0}\" \"{1}\"", Path.Combine(strStubs, "tds_responder.py"), Path.Combine(strStubs, "databases.txt")), "ready", 1433);
+			m_procHost = Start("mono", "PluginHost.exe SQLDiscovery", "Serving CSQLDiscovery", 7474);
 		}
 
-		private static Process Start(string strFile, string strArgs, string strReady)
+		private static Process Start(string strFile, string strArgs, string strReady, int iPort)
 		{
 			ProcessStartInfo psi = new ProcessStartInfo(strFile, strArgs);
 			psi.WorkingDirectory = Bin;
@@ -71,18 +87,25 @@ namespace SQLWizard.Tests
 			while ((strLine = p.StandardOutput.ReadLine()) != null && !strLine.StartsWith(strReady))
 			{
 			}
-			Assert.NotNull(strLine);
+			if (strLine == null)
+			{
+				new TcpClient("127.0.0.1", iPort).Close();
+				return null;
+			}
 			return p;
 		}
 
 		public void Dispose()
 		{
-			m_procHost.Kill();
-			m_procSql.Kill();
+			m_procHost?.Kill();
+			m_procSql?.Kill();
+			m_procHost?.WaitForExit();
+			m_procSql?.WaitForExit();
+			m_lstTurn.Stop();
 		}
 	}
 
-	public class SQLWizardTests : IClassFixture<NodeFixture>
+	public class SQLWizardTests : IClassFixture<NodeFixture>, IDisposable
 	{
 		const string FilestreamKey = @"SOFTWARE\Microsoft\Microsoft SQL Server\MSSQL10.SQL2008\MSSQLServer\Filestream";
 		const string SharesKey = @"SYSTEM\CurrentControlSet\Services\LanmanServer\Shares";
@@ -95,6 +118,14 @@ namespace SQLWizard.Tests
 		{
 			UMIMessageBox.SetGuiContainer(m_gui);
 			File.WriteAllText(m_strConfig, File.ReadAllText(Path.Combine(NodeFixture.Bin, "..", "stubs", "ClusterEngine", "cluster.xml")).Replace("@HOST@", Environment.MachineName));
+			SetFilestreamLevel(2);
+			using (RegistryKey key = Registry.LocalMachine.CreateSubKey(SharesKey))
+				key.DeleteValue("SQL2008", false);
+		}
+
+		// Leaves the seeded FILESTREAM state for the next test run.
+		public void Dispose()
+		{
 			SetFilestreamLevel(2);
 			using (RegistryKey key = Registry.LocalMachine.CreateSubKey(SharesKey))
 				key.DeleteValue("SQL2008", false);
