@@ -288,6 +288,12 @@ namespace SQLWizard.Tests
 			StringWriter sw = new StringWriter();
 			m_rep.WriteXml(sw);
 			Assert.Contains(">SQL2008-SQLServer<", sw.ToString());
+			// the group's detail monitoring is loaded back
+			m_step.DeepDiscoverSelectedSQLInstances();
+			m_step.PopulateDefaultDetailMonitoringInfo();
+			m_step.LoadDetailMonitoringInformation();
+			Assert.True(row.IsDetailMonitoringEnabled);
+			Assert.True(((SQLWizardStepRep.DBListDetailMonitorRow)m_rep.DBListDetailMonitor.Select("DataBaseName = 'Orders'")[0]).IsSelectedForMonitor);
 			ConfigureAndCommit("R:");
 
 			XmlElement xGroup = Group("SQL-SQLVS");
