@@ -324,7 +324,7 @@ namespace SQLWizard.Tests
 		}
 
 		[Fact]
-		public void DataPathsOutsideTheSharedDrivesAreNotValidStorage()
+		public void DatabaseFilesThatCannotBeFoundAreNotValidStorage()
 		{
 			LoadAndDiscover(ServiceGroupMode.NEWGROUP, "", "SQLVS");
 			SelectSQL2008();
