@@ -49,7 +49,9 @@ namespace CommonCnfgMain
 			{
 				return iRetVal;
 			}
-			return m_bSilent ? m_iExitCode : ERR_SUCCESS;
+			// A step aborted on Cancel may still be unwinding on a pool thread; the process ends now.
+			Environment.Exit(m_bSilent ? m_iExitCode : ERR_SUCCESS);
+			return ERR_SUCCESS;
 		}
 
 		//Reads -s <solution xml>, -e <execution unit>, -i <input xml> and -q (silent) into the
@@ -261,12 +263,13 @@ namespace CommonCnfgMain
 					if(objGUIState != null && objGUIState.m_evtDone.WaitOne(0)
 						&& objGUIState.m_enumGUIEvt == enumGUIEvent.GUIEVENT_CANCEL)
 					{
+						// A step not started yet is waited for until it starts and can be aborted.
 						if(arrStates[i].m_tHandle != null)
 						{
 							arrStates[i].m_tHandle.Abort();
+							arrStates[i].m_evtDone.WaitOne(m_iCancelWait);
+							break;
 						}
-						arrStates[i].m_evtDone.WaitOne(m_iCancelWait);
-						break;
 					}
 				}
 			}
