@@ -18,7 +18,5 @@ export VCS_CLUSTER_CONFIG="${TMPDIR:-/tmp}/commoncnfg-cluster.xml"; sed "s|@HOST
 export CALNEVIA_DIR="${CALNEVIA_DIR:-$STUBS_DIR/calnevia}"
 # Windows services stand-in (stubs/System.ServiceProcess): one state file per service in a writable copy of stubs/services.
 export CC_SERVICES_DIR="${TMPDIR:-/tmp}/commoncnfg-services"; rm -rf "$CC_SERVICES_DIR" && cp -r "$STUBS_DIR/services" "$CC_SERVICES_DIR"
-# Cluster engine stand-in (010 WizardCore): the cluster configuration it reads and commits, seeded from stubs/ClusterEngine/cluster.xml.
-export VCS_CLUSTER_CONFIG="${TMPDIR:-/tmp}/commoncnfg-cluster.xml"; sed "s|@HOST@|$(hostname)|g" "$STUBS_DIR/ClusterEngine/cluster.xml" > "$VCS_CLUSTER_CONFIG"
 # The type update engine 002 starts from bin/PMTypeUpdate finds the assemblies of bin/ here.
 export MONO_PATH="$(cd "$STUBS_DIR/.." && pwd)/bin${MONO_PATH:+:$MONO_PATH}"
