@@ -32,7 +32,7 @@ namespace Alvovio.VCSControl {
         }
 
         /// <summary>
-        ///   Looks up a localized string similar to Invalid ApplicationHA Console input. Enter the host name, the user name and the password; the user name must not contain spaces..
+        ///   Looks up a localized string similar to Invalid console input. Enter the host name, the user name and the password; the user name must not contain spaces..
         /// </summary>
         internal static string Error_InvalidSRMInput {
             get {

@@ -189,7 +189,7 @@ namespace VCSControl.Tests
                 string output = engine.StandardOutput.ReadToEnd();
                 Assert.True(engine.WaitForExit(60000));
                 Assert.Equal(0, engine.ExitCode);
-                Assert.Contains("Page: ApplicationHA Console", output);
+                Assert.Contains("Page: Console", output);
             }
             Assert.Contains("<SRMDetails>", File.ReadAllText(log));
         }
