@@ -77,7 +77,7 @@ namespace Alvovio.VCS.AgentPack {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Product Management Server IP address cannot be empty..
+        ///   Looks up a localized string similar to Cluster operations are not permitted on a standalone system, Node operations are not permitted on a clustered system. Please make use of SFM command line to configure the system..
         /// </summary>
         internal static string Err_1001_PMIPEMPTY {
             get {

@@ -72,7 +72,7 @@ namespace AgentPack.Tests
 		}
 
 		[Theory]
-		[InlineData("", 14151, true, "Administrator", "IP address cannot be empty")]
+		[InlineData("", 14151, true, "Administrator", "Cluster operations are not permitted")]
 		[InlineData("300.1.1", 14151, true, "Administrator", "valid IPV4 Address")]
 		[InlineData("0.0.0.0", 14151, true, "Administrator", "valid IPV4 Address")]
 		[InlineData("127.0.0.1", 0, true, "Administrator", "Invalid Product Management Server Port")]
