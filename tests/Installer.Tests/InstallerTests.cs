@@ -269,7 +269,7 @@ namespace Installer.Tests
 				step.CheckVCSOneClientInstalled();
 
 				Assert.Equal((int)status, ((AgentPackConfigurationRepository)ds).SoftwareInfo[(int)RepConstants.SOFTWARE_INFO.VCSClient].Installed);
-				Assert.Equal(bKey ? 0 : 1, ctx.Container.Messages.FindAll(m => m.StartsWith("The VCS One client is not installed")).Count);
+				Assert.Equal(bKey ? 0 : 1, ctx.Container.Messages.FindAll(m => m.StartsWith("The client is not installed")).Count);
 			}
 			finally
 			{
