@@ -24,11 +24,6 @@ namespace LogFrmWork
 			}
 		}
 
-		public string LogFile
-		{
-			get { return m_strLogFile; }
-		}
-
 		public void LogDebugMsg(int iCategory, int iLevel, string strWhere, string strMsg)
 		{
 			if(iLevel <= m_iLevel)

@@ -18,7 +18,3 @@ namespace LogFrmWork
 	}
 }
 
-// Imported by some files without using a type from it.
-namespace logfrmwork
-{
-}
