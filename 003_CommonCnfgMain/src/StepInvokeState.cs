@@ -19,28 +19,4 @@ namespace CommonCnfgMain
 		public enumGUIEvent m_enumGUIEvt;
 		public CCSolution.StepRow m_drStep;
 	}
-
-	/// <summary>
-	/// Takes the Next, Back or Cancel of a GUI step's page to the engine waiting on the step.
-	/// </summary>
-	public class CGUIEventHandler
-	{
-		public void OnGUIEvent(StepInvokeState objState, enumGUIEvent enumEvt)
-		{
-			objState.m_enumGUIEvt = enumEvt;
-			objState.m_evtDone.Set();
-		}
-	}
-
-	/// <summary>
-	/// The optional input XML of a solution (-i): its tables fill the steps' tables of the same
-	/// name when the steps are loaded.
-	/// </summary>
-	public class SolutionInput : System.Data.DataSet
-	{
-		public SolutionInput()
-		{
-			DataSetName = "SolutionInput";
-		}
-	}
 }
