@@ -679,14 +679,6 @@ namespace CalneVia {
                 }
             }
             
-            public SolutionsRow AddSolutionsRow(string Solution) {
-                SolutionsRow rowSolutionsRow = ((SolutionsRow)(this.NewRow()));
-                rowSolutionsRow.ItemArray = new object[] {
-                        Solution};
-                this.Rows.Add(rowSolutionsRow);
-                return rowSolutionsRow;
-            }
-            
             public virtual global::System.Collections.IEnumerator GetEnumerator() {
                 return this.Rows.GetEnumerator();
             }
@@ -1531,15 +1523,6 @@ namespace CalneVia {
                 }
             }
             
-            public IncludedSolutionsRow AddIncludedSolutionsRow(string ParentSolutionID, string ID) {
-                IncludedSolutionsRow rowIncludedSolutionsRow = ((IncludedSolutionsRow)(this.NewRow()));
-                rowIncludedSolutionsRow.ItemArray = new object[] {
-                        ParentSolutionID,
-                        ID};
-                this.Rows.Add(rowIncludedSolutionsRow);
-                return rowIncludedSolutionsRow;
-            }
-            
             public virtual global::System.Collections.IEnumerator GetEnumerator() {
                 return this.Rows.GetEnumerator();
             }
@@ -1607,14 +1590,6 @@ namespace CalneVia {
                 get {
                     return ((AddedSolutionRow)(this.Rows[index]));
                 }
-            }
-            
-            public AddedSolutionRow AddAddedSolutionRow(string SolutionID) {
-                AddedSolutionRow rowAddedSolutionRow = ((AddedSolutionRow)(this.NewRow()));
-                rowAddedSolutionRow.ItemArray = new object[] {
-                        SolutionID};
-                this.Rows.Add(rowAddedSolutionRow);
-                return rowAddedSolutionRow;
             }
             
             public virtual global::System.Collections.IEnumerator GetEnumerator() {
@@ -1956,14 +1931,6 @@ namespace CalneVia {
                 }
             }
             
-            public HostsSelectedForUpgradeRow AddHostsSelectedForUpgradeRow(string SystemName) {
-                HostsSelectedForUpgradeRow rowHostsSelectedForUpgradeRow = ((HostsSelectedForUpgradeRow)(this.NewRow()));
-                rowHostsSelectedForUpgradeRow.ItemArray = new object[] {
-                        SystemName};
-                this.Rows.Add(rowHostsSelectedForUpgradeRow);
-                return rowHostsSelectedForUpgradeRow;
-            }
-            
             public virtual global::System.Collections.IEnumerator GetEnumerator() {
                 return this.Rows.GetEnumerator();
             }
@@ -2030,14 +1997,6 @@ namespace CalneVia {
                 }
             }
             
-            public ProdAttributesRow AddProdAttributesRow(bool IsPreInstallTasksRequired) {
-                ProdAttributesRow rowProdAttributesRow = ((ProdAttributesRow)(this.NewRow()));
-                rowProdAttributesRow.ItemArray = new object[] {
-                        IsPreInstallTasksRequired};
-                this.Rows.Add(rowProdAttributesRow);
-                return rowProdAttributesRow;
-            }
-            
             public virtual global::System.Collections.IEnumerator GetEnumerator() {
                 return this.Rows.GetEnumerator();
             }
@@ -2102,14 +2061,6 @@ namespace CalneVia {
                 get {
                     return ((IsVALTARENInitializedRow)(this.Rows[index]));
                 }
-            }
-            
-            public IsVALTARENInitializedRow AddIsVALTARENInitializedRow(bool Initiated) {
-                IsVALTARENInitializedRow rowIsVALTARENInitializedRow = ((IsVALTARENInitializedRow)(this.NewRow()));
-                rowIsVALTARENInitializedRow.ItemArray = new object[] {
-                        Initiated};
-                this.Rows.Add(rowIsVALTARENInitializedRow);
-                return rowIsVALTARENInitializedRow;
             }
             
             public virtual global::System.Collections.IEnumerator GetEnumerator() {
