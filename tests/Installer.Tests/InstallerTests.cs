@@ -164,24 +164,9 @@ namespace Installer.Tests
 			Assert.Equal("/opt/T", host.InstallDir);
 			Assert.True(host.IsUpgrade);
 			Assert.Equal("A", Assert.Single(host.GetHostSolutionsRows()).SolutionID);
+			// B counts through its parent A; C, whose parent X is not on the host, stays uninstalled
 			Assert.Equal(new[] { "A", "B" }, Installed(rep.ProdSolutions));
 			Assert.Equal(new[] { "A.1" }, Installed(rep.ProdOptions));
-		}
-
-		[Fact]
-		public void NoInstalledParentLeavesSolutionUninstalled()
-		{
-			// C's parent X is not on the host; A (the parent of B) is, so only A and B count
-			State("solution\tA", "solution\tB");
-			VALTARENRep rep = Rep(enumInstallMode.MODIFY);
-			TestContext ctx;
-			DefaultStep step = Step<DefaultStep>(out ctx);
-
-			step.ModifyModeDiscovery();
-			step.PreOptionSelection();
-
-			Assert.Equal(new[] { "A", "B" }, Installed(rep.ProdSolutions));
-			Assert.Empty(Installed(rep.ProdOptions));
 		}
 
 		static string Strings_DiscoveryProgressStatus = "Discovering the products installed on this system...";

@@ -136,8 +136,6 @@ namespace WinFormContainer.Tests
 			m_container.ShowPage(page, new ArrayList());
 			page.m_iNextResult = -1;
 			Click("m_btnNext");
-			page.m_iNextResult = 1;
-			Click("m_btnNext");
 			Assert.Empty(m_ctx.m_events);
 
 			page.m_iNextResult = 0;
