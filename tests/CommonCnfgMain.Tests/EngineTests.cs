@@ -22,8 +22,14 @@ namespace CommonCnfgMain.Tests
 			psi.EnvironmentVariables["MONO_IOMAP"] = "all";
 			using(Process p = Process.Start(psi))
 			{
-				string strOut = p.StandardOutput.ReadToEnd();
-				Assert.True(p.WaitForExit(60000), "engine did not end");
+				System.Threading.Tasks.Task<string> tOut = p.StandardOutput.ReadToEndAsync();
+				bool bEnded = p.WaitForExit(60000);
+				if(!bEnded)
+				{
+					p.Kill();
+				}
+				Assert.True(bEnded, "engine did not end");
+				string strOut = tOut.Result;
 				return (p.ExitCode, strOut.Split('\n').Select(l => l.TrimEnd('\r')).Where(l => l.Length > 0).ToArray());
 			}
 		}
@@ -35,6 +41,15 @@ namespace CommonCnfgMain.Tests
 			// C,B (filtered, sorted) and X,Y (Values); unit 4 copies them, sets X to 70, deletes Y.
 			(int iCode, string[] arrLines) = RunEngine("-s EngineTests/Flow.xml -q");
 			Assert.Equal(new[] { "Page: Confirm", "Report: C=3 B=2 X=70" }, arrLines);
+			Assert.Equal(0, iCode);
+		}
+
+		[Fact]
+		public void WindowRunTakesNextOfThePageToTheNextUnitAndClosesAtTheEnd()
+		{
+			// Without -q: the page, shown in the window, presses its Next button itself
+			(int iCode, string[] arrLines) = RunEngine("-s EngineTests/Window.xml");
+			Assert.Equal(new[] { "Next: One", "Report:", "Window closed" }, arrLines);
 			Assert.Equal(0, iCode);
 		}
 

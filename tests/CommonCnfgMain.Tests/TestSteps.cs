@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Windows.Forms;
 using CCCommonInterfaces;
 
 namespace CommonCnfgMain.Tests
@@ -79,6 +80,25 @@ namespace CommonCnfgMain.Tests
 		public TestPage()
 		{
 			s_objLast = this;
+		}
+	}
+
+	// A page for the window container that presses the window's Next itself once shown, and
+	// tells when the window closes.
+	public class NextPage : FormContainer.WizardPageStep
+	{
+		public override bool OnSetActive()
+		{
+			Form frm = FindForm();
+			frm.FormClosed += delegate { Console.WriteLine("Window closed"); };
+			frm.BeginInvoke(new MethodInvoker(((Button)frm.Controls.Find("m_btnNext", true)[0]).PerformClick));
+			return true;
+		}
+
+		public override int OnWizardNext()
+		{
+			Console.WriteLine("Next: " + ((DataRow)GetCurrStepInfo())["Title"]);
+			return 0;
 		}
 	}
 }
