@@ -22,8 +22,11 @@ namespace CalneVia
 				{
 					// Set first: the core calls back (and constructs CCalneVia) while it loads.
 					s_valtarenRep = new VALTARENRep();
+					CEventSinkManaged.m_dgOnDisc = new OperationEventHandler(OnDiscoveryEvent);
+					CEventSinkManaged.m_dgOnAbort = new OperationEventHandler(OnAbortEvent);
 					Module1.helperInit();
 					Module1.helperPopulateProductInfo();
+					Module1.helperDiscoverDomainsAndNodes();
 				}
 			}
 			m_dsStepRep = s_valtarenRep;
@@ -269,6 +272,31 @@ namespace CalneVia
 			{
 				s_valtarenRep.DomainNodes.AddDomainNodesRow(strDomain, strName);
 			}
+		}
+
+		// A finished or failed discovery leaves its result on the host's row.
+		private void OnDiscoveryEvent(OperationEventArgs opArgs)
+		{
+			if (opArgs.currentOperation != CalneVialib.COMMANDS.DISCOVERY && opArgs.currentOperation != CalneVialib.COMMANDS.DISCOVERY_CACHED_INFO)
+			{
+				return;
+			}
+			lock (s_valtarenRep)
+			{
+				VALTARENRep.HostInfoRow hostRow = FindHost(opArgs.hostName, opArgs.domainName);
+				if (hostRow != null)
+				{
+					hostRow.DiscoveryErrorValue = opArgs.discoveryResult;
+					hostRow.DiscoveryErrorMsg = opArgs.discoveryFailureReason;
+				}
+			}
+			GetLogObject().LogInfo("OnDiscoveryEvent", opArgs.hostName + ": discovery result " + opArgs.discoveryResult
+				+ " " + opArgs.discoveryFailureReason);
+		}
+
+		private void OnAbortEvent(OperationEventArgs opArgs)
+		{
+			GetLogObject().LogWarning("OnAbortEvent", "operation aborted on " + opArgs.hostName);
 		}
 
 		private VALTARENRep.HostInfoRow FindHost(string strHost, string strDomain)

@@ -1,9 +1,9 @@
 /*
  * Stand-in for the native installer core that 013 CalneVia's Module1 imports (library
  * "calneviacore", loaded by Mono as libcalneviacore.so from the assemblies' folder).
- * It answers from local facts: its own folder, this host's name and OS, the product
+ * It answers from local facts: its own folder, this host's name, domain and OS, the product
  * catalogue ($CALNEVIA_DIR/catalogue.txt) and what is installed here ($CALNEVIA_DIR/state.txt).
- * Like the original core it reports hosts, solutions, options and progress through
+ * Like the original core it reports hosts, solutions, options, domains and progress through
  * Module1's callbacks, which it calls through Mono's embedding API. Licence questions
  * (keyless, key validity) are always answered no. Strings at the interface are UTF-16.
  * mono_runtime_invoke takes a pointer argument as the pointer itself, a struct as its address.
@@ -31,6 +31,10 @@ typedef struct { wch *id, *title, *subTitle, *parents; int64_t disk;
 	uint8_t reboot, available, installed, selected, pathSelectable, optionSelReq, licenseable, localOnly; } ProdSolutionInfo;
 typedef struct { wch *id, *solution, *groupTitle, *title, *groupSubTitle, *desc; int64_t disk;
 	uint8_t reboot, available, installed, selected, defaultSelected, licenseable; } ProdOptionInfo;
+typedef struct { wch *name; } Domain;
+typedef struct { wch *domain, *name; } Node;
+typedef struct { wch *hostname, *domain, *osType, *sols, *comps, *installDir, *status, *opMsg, *valReason;
+	int operationResult, validationResult; } COperationResult;
 typedef struct { wch *node, *domain, *msi, *details, *status; int eventType, stage, total, current, operation, percent;
 	uint8_t failed, over; } ListenerEvent;
 
@@ -179,6 +183,12 @@ static int nSelected;
 
 static void localHost(char *host, size_t size) { if (gethostname(host, size)) snprintf(host, size, "localhost"); }
 
+static void localDomain(char *dom, size_t size)
+{
+	if (getdomainname(dom, size) || !*dom || !strcmp(dom, "(none)"))
+		snprintf(dom, size, "WORKGROUP");
+}
+
 static void osType(char *os, size_t size)
 {
 	struct utsname u;
@@ -249,6 +259,20 @@ int helperPopulateProductInfo(void)
 	return 0;
 }
 
+int helperDiscoverDomainsAndNodes(void)
+{
+	char host[256], dom[256];
+	localHost(host, sizeof host);
+	localDomain(dom, sizeof dom);
+	Domain d = { w(dom) };
+	Node nd = { w(dom), w(host) };
+	void *args[] = { &d, NULL }, *nodeArgs[] = { NULL, &nd };
+	invoke("OnDomainDiscovery", 2, args);
+	invoke("OnDomainDiscovery", 2, nodeArgs);
+	free(d.name); free(nd.domain); free(nd.name);
+	return 0;
+}
+
 int helperDiscover(const wch *node, const wch *domain, wch **err, wch **warn, wch **installed, wch **deployed,
 	wch **sp, wch **build)
 {
@@ -257,10 +281,14 @@ int helperDiscover(const wch *node, const wch *domain, wch **err, wch **warn, wc
 	int nc = load("catalogue.txt", cat), ns = load("state.txt", st), local, hr = 0;
 	const char *ver = lookup(st, ns, "version"), *newVer = lookup(cat, nc, "version");
 	const char *dir = lookup(st, ns, "installdir"), *defDir = lookup(cat, nc, "defaultdir");
+	COperationResult res = { 0 };
+	void *resArgs[] = { NULL, &res };
 
 	localHost(me, sizeof me);
 	osType(os, sizeof os);
 	local = !strcasecmp(host, me) || !strcasecmp(host, "localhost");
+	res.hostname = w(host); res.domain = w(dom);
+	invoke("OnDiscoveryStarted", 2, resArgs);
 	progress(host, dom, "Discovering", 0, 0);
 
 	HostInfo hi = { w(host), w(dom), w(dir ? dir : defDir), w(defDir), w(local ? os : ""), NULL, 0,
@@ -300,7 +328,11 @@ int helperDiscover(const wch *node, const wch *domain, wch **err, wch **warn, wc
 	if (local && !isSelected(host) && nSelected < 32)
 		snprintf(selected[nSelected++], sizeof selected[0], "%s", host);
 
+	res.osType = w(local ? os : ""); res.sols = w(sols); res.comps = w(comps); res.installDir = w(dir ? dir : "");
+	res.status = w(dir ? "installed" : "not installed"); res.opMsg = w(msg); res.valReason = w("");
+	res.operationResult = hr;
 	progress(host, dom, hr ? msg : "Discovery completed", 100, hr);
+	invoke(hr ? "OnDiscoveryFailed" : "OnDiscoveryCompleted", 2, resArgs);
 
 	out(err, msg);
 	out(warn, "");
@@ -309,6 +341,8 @@ int helperDiscover(const wch *node, const wch *domain, wch **err, wch **warn, wc
 	out(sp, lookup(st, ns, "servicepack"));
 	out(build, ver);
 	free(hi.host); free(hi.domain); free(hi.installDir); free(hi.defaultDir); free(hi.osType); free(hi.errMsg);
+	free(res.hostname); free(res.domain); free(res.osType); free(res.sols); free(res.comps); free(res.installDir);
+	free(res.status); free(res.opMsg); free(res.valReason);
 	free(host); free(dom);
 	unload(cat, nc); unload(st, ns);
 	return hr;
