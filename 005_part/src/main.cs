@@ -117,7 +117,7 @@ public partial class CSQLDiscovery : CPluginRemoteBase
         SetSystemName(ref strXML);
 
         // Takes the lock on the shared static dataset, so concurrent Discover calls on different
-        // plug-in objects run one at a time; it is released only after the XML has been produced.
+        // plug-in objects run one at a time; the finally below releases it, also on an exception.
         Monitor.Enter(m_dsSqlRepository);
         try
         {

@@ -32,12 +32,6 @@ namespace Alvovio.CCF.Controls
     /// <summary>The domain types offered in the domain type list.</summary>
     public string[] DefaultDomainTypes
     {
-      get
-      {
-        string[] domainTypes = new string[cmbDomainType.Items.Count];
-        cmbDomainType.Items.CopyTo(domainTypes, 0);
-        return domainTypes;
-      }
       set
       {
         cmbDomainType.Items.Clear();

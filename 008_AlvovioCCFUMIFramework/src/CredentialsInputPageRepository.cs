@@ -47,7 +47,7 @@ namespace Alvovio.CCF.UMIFramework.CredentialPageFramework
 		}
 
 		/// <summary>Base of the typed tables: columns are added by name and type.</summary>
-		public abstract class TypedTable<TRow> : DataTable, System.Collections.IEnumerable where TRow : DataRow
+		public abstract class TypedTable<TRow> : DataTable where TRow : DataRow
 		{
 			protected TypedTable(string strName, params object[] arrColumns)
 			{
@@ -68,11 +68,6 @@ namespace Alvovio.CCF.UMIFramework.CredentialPageFramework
 				row.ItemArray = arrValues;
 				this.Rows.Add(row);
 				return row;
-			}
-
-			public System.Collections.IEnumerator GetEnumerator()
-			{
-				return this.Rows.GetEnumerator();
 			}
 
 			protected override Type GetRowType()

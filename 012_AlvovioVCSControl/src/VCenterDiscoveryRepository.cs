@@ -85,7 +85,6 @@ namespace Alvovio.VCSControl
             public string VMName { get { return (string)this["VMName"]; } }
             public string IP { get { return (string)this["IP"]; } }
             public string vmwareTools { get { return (string)this["vmwareTools"]; } }
-            public string Platform { get { return (string)this["Platform"]; } }
 
             public int ErrorCode
             {

@@ -12,6 +12,7 @@ namespace Alvovio.VCSControl
     /// elements named by their managed object type (Folder, Datacenter, ClusterComputeResource,
     /// HostSystem, ResourcePool, VirtualApp, VirtualMachine) with ref and name attributes; a
     /// VirtualMachine also has hostName, ipAddress, guestFamily and toolsStatus.
+    /// That file is the vCenter inventory stand-in (stubs/vcenter): no vCenter Server is queried.
     /// </summary>
     public class vCenterDiscoveryHelper : CStep
     {
@@ -38,9 +39,9 @@ namespace Alvovio.VCSControl
         }
 
         /// <summary>
-        /// Step action: reads the inventory again, in place of what was read before.
+        /// Reads the inventory again, in place of what was read before.
         /// </summary>
-        public void DiscoverInventory()
+        private void DiscoverInventory()
         {
             GetLogObject().LogFunctionEntry("DiscoverInventory");
             discoveryRepository.VirtualMachine.Clear();

@@ -48,7 +48,7 @@ namespace System.Management
     public class ObjectQuery
     {
         public ObjectQuery(string query) { QueryString = query; }
-        public string QueryString { get; set; }
+        public string QueryString { get; }
     }
 
     public class ManagementObjectSearcher
@@ -103,8 +103,6 @@ namespace System.Management
         readonly List<ManagementObject> m_items;
 
         internal ManagementObjectCollection(List<ManagementObject> items) { m_items = items; }
-
-        public int Count { get { return m_items.Count; } }
 
         public ManagementObjectEnumerator GetEnumerator() { return new ManagementObjectEnumerator(m_items.GetEnumerator()); }
 

@@ -2,6 +2,7 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Data;
+using System.Diagnostics;
 using System.Drawing;
 using System.IO;
 using Alvovio;
@@ -104,7 +105,8 @@ namespace AgentPack.Tests
 			Assert.Equal(1, objRep.CredInputData.Count);
 			Assert.Empty(m_objContainer.Messages);
 		}
-			[Fact]
+
+		[Fact]
 		public void CredentialsPage_OnSetActive_ShowsBoundCredentialsOnce()
 		{
 			CredentialsInputPage objPage = new CredentialsInputPage();
@@ -210,6 +212,48 @@ namespace AgentPack.Tests
 				Environment.CurrentDirectory = strOldDir;
 				Environment.SetEnvironmentVariable("TEMP", strOldTemp);
 			}
+		}
+
+		// The solution as the installer starts it (from bin/PMTypeUpdate, silent, with the sample
+		// input, its password changed for the refused row): the page's credentials go into
+		// PMDetails, and only a user the server signs in goes on past Is_PM_Input_Valid to the upload.
+		[Theory]
+		[InlineData("P@ssw0rd", new string[] { "Apache.xml", "NFS.xml" })]
+		[InlineData("wrong", new string[0])]
+		public void TypeUpdateSolution_UploadsTypesOnlyForValidCredentials(string strPassword, string[] arrUploaded)
+		{
+			string strRun = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "PMTypeUpdate");
+			string strInput = Path.Combine(m_strDir, "Input.xml");
+			File.WriteAllText(strInput, File.ReadAllText(Path.Combine(strRun, "PMTypeUpdate-Input.xml")).Replace("P@ssw0rd", strPassword));
+			AgentPackConfigurationRepository objSaved = new AgentPackConfigurationRepository();
+			objSaved.ResourceTypeInfo.AddResourceTypeInfoRow("Apache");
+			objSaved.ResourceTypeInfo.AddResourceTypeInfoRow("NFS");
+			objSaved.WriteXml(Path.Combine(m_strDir, "ResourceTypes.xml"));
+			ProcessStartInfo psi = new ProcessStartInfo("mono",
+				"CommonCnfgMain.exe -s PMTypeUpdate-Solution.xml -e 1 -q -i " + strInput);
+			psi.WorkingDirectory = strRun;
+			psi.UseShellExecute = false;
+			psi.EnvironmentVariables["TEMP"] = psi.EnvironmentVariables["TMPDIR"] = m_strDir;
+			psi.EnvironmentVariables["XPRTL_SERVER_DIR"] = Path.Combine(m_strDir, "server");
+			using(Process p = Process.Start(psi))
+			{
+				if(!p.WaitForExit(60000))
+				{
+					p.Kill();
+					Assert.Fail("engine did not end");
+				}
+			}
+
+			string strTypes = Path.Combine(m_strDir, "server", "127.0.0.1", "types");
+			foreach(string strType in arrUploaded)
+			{
+				Assert.Equal(File.ReadAllText(Path.Combine(strRun, strType)), File.ReadAllText(Path.Combine(strTypes, strType)));
+			}
+			Assert.Equal(arrUploaded.Length, Directory.Exists(strTypes) ? Directory.GetFiles(strTypes).Length : 0);
+			string strLog = File.ReadAllText(Path.Combine(m_strDir, "PMTypeUpdate.log"));
+			Assert.Equal(arrUploaded.Length, strLog.Split(new string[] { "pm script succeeded" }, StringSplitOptions.None).Length - 1);
+			// Refused credentials end the run at the filter: the units after it do not run.
+			Assert.Equal(arrUploaded.Length > 0, strLog.Contains("LoadResourceTypeInfo"));
 		}
 	}
 }

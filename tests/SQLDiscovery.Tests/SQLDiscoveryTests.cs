@@ -132,7 +132,7 @@ namespace SQLDiscovery.Tests
 			Assert.Equal(2, rep.Instances.Count);
 		}
 
-		// The node object itself, as the host's SingleCall would reuse it.
+		// One plug-in object called directly, so it can take several calls (SingleCall makes one per call).
 		private static (int, string) DiscoverOn(CSQLDiscovery discovery, string strRequest)
 		{
 			int hSession = 0;

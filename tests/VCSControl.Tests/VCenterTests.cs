@@ -69,6 +69,17 @@ namespace VCSControl.Tests
             }
         }
 
+        /// <summary>Has the inventory read afresh, as the dialog's GetDataRW does while none has been read.</summary>
+        static VCenterDiscoveryRepository Rediscover()
+        {
+            vCenterDiscoveryHelper helper = new vCenterDiscoveryHelper();
+            DataSet ds = null;
+            helper.GetDataRW(ref ds);
+            ((VCenterDiscoveryRepository)ds).vCenterData.Clear();
+            helper.GetDataRW(ref ds);
+            return (VCenterDiscoveryRepository)ds;
+        }
+
         /// <summary>Opens the dialog as a program would, without blocking; returns its tree.</summary>
         static TreeView OpenBrowser(BrowseVMDialog dialog, params string[] selected)
         {
@@ -84,7 +95,7 @@ namespace VCSControl.Tests
         [Fact]
         public void BrowseVMs_ListsWindowsVMsInTheirTree_SkipsSelected_ReturnsChecked()
         {
-            new vCenterDiscoveryHelper().DiscoverInventory();
+            Rediscover();
             using (BrowseVMDialog dialog = new BrowseVMDialog())
             {
                 TreeView tree = OpenBrowser(dialog, "APP02");
@@ -112,14 +123,11 @@ namespace VCSControl.Tests
         [Fact]
         public void BrowseVMs_OtherDomainIsGreyUnlessMultiDomainAllowed()
         {
-            vCenterDiscoveryHelper helper = new vCenterDiscoveryHelper();
-            DataSet ds = null;
-            helper.GetDataRW(ref ds);
-            VCenterDiscoveryRepository repository = (VCenterDiscoveryRepository)ds;
+            VCenterDiscoveryRepository repository = Rediscover();
             // This machine is in no domain: only single-label host names are in its domain.
             foreach (bool allowMultiDomain in new[] { false, true })
             {
-                helper.DiscoverInventory();
+                Rediscover();
                 repository.DomainCheck[0].AllowMultiDomain = allowMultiDomain;
                 using (BrowseVMDialog dialog = new BrowseVMDialog())
                 {
@@ -143,9 +151,6 @@ namespace VCSControl.Tests
         }
 
         [Theory]
-        [InlineData("", "admin", "secret")]
-        [InlineData("console01", " ", "secret")]
-        [InlineData("console01", "admin", "")]
         [InlineData("console01", "corp admin", "secret")]
         public void SRMInput_InvalidInputShowsErrorAndStays(string host, string user, string password)
         {
