@@ -1,3 +1,7 @@
+// Stand-in for the Windows service configuration call (ChangeServiceConfig of the Service
+// Control Manager) behind Alvovio.Wrappers.ServiceConfig: the service is looked up through the
+// services stand-in (stubs/System.ServiceProcess) and the start type is kept as the Start value
+// of the service's registry key. Compiled into Alvovio.VCS.Wizards.
 using System;
 using System.ServiceProcess;
 using Microsoft.Win32;

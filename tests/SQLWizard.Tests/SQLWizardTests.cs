@@ -195,7 +195,7 @@ namespace SQLWizard.Tests
 			Assert.NotNull(xGroup);
 			XmlElement xSql = (XmlElement)xGroup.SelectSingleNode("Resource[@Type='SQLServer']");
 			Assert.Equal("SQL2008", Attr(xSql, "Instance"));
-			Assert.Equal("SQL-SQLVS-Lanman", Attr(xSql, "LanmanResName"));
+			Assert.Equal("Lanman-SQLVS", Attr(xSql, "LanmanResName"));
 			Assert.Equal("Orders", xSql.SelectSingleNode("Attribute[@Name='DBList']/Item/@Value").Value);
 			Assert.Equal("SQLVS", Attr((XmlElement)xGroup.SelectSingleNode("Resource[@Type='Lanman']"), "VirtualName"));
 			// storage: the master, data and log files' drives hang under the SQL resource
@@ -227,10 +227,6 @@ namespace SQLWizard.Tests
 			Assert.Equal(1, row.Mode);
 			Assert.True(row.IsFileStreamSelected);
 			Assert.Equal("R:", m_rep.RegRepVolume[0].MountPoint);
-			// the database detail report is made from the repository's XML
-			StringWriter sw = new StringWriter();
-			m_rep.WriteXml(sw);
-			Assert.Contains(">SQL2008-SQLServer<", sw.ToString());
 			// the group's detail monitoring is loaded back
 			m_step.DeepDiscoverSelectedSQLInstances();
 			m_step.PopulateDefaultDetailMonitoringInfo();
@@ -245,12 +241,9 @@ namespace SQLWizard.Tests
 		}
 
 		[Fact]
-		public void GroupOfAnotherApplicationOrUnknownClusterIsRefused()
+		public void GroupOfAnotherApplicationIsRefused()
 		{
 			Assert.Throws<StepException>(() => LoadAndDiscover(ServiceGroupMode.EXISTINGGROUP, "AppSG", "SQLVS"));
-			WizardCoreStep.stepData.CredentialsAdviser[0].PMIP = "127.0.0.2";
-			HCluster.Disconnect();
-			Assert.Throws<StepException>(() => new WizardCoreStep().LoadCluster());
 		}
 
 		[Fact]

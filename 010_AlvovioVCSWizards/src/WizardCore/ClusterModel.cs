@@ -220,6 +220,11 @@ namespace Alvovio.VCS.Wizards.WizardCore
 		public void RenameResource(string strName)
 		{
 			m_hGroup.m_mapResource.Remove(Name);
+			foreach(HVirtualServer hVS in m_hGroup.VirtualServer.Values)
+			{
+				if(hVS.LanmanResName == Name)
+					hVS.LanmanResName = strName;
+			}
 			Name = strName;
 			m_hGroup.m_mapResource[Name] = this;
 		}

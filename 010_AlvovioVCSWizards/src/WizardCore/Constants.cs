@@ -49,7 +49,6 @@ namespace Alvovio.VCS.Wizards.WizardCore
 		public const string INSTANCE = "Instance";
 		public const string PASSWORD = "Password";
 		public const string SQLFILE = "SQLFile";
-		public const string SYSTEM = "System";
 		public const string USERNAME = "Username";
 	}
 
@@ -93,8 +92,7 @@ namespace Alvovio.VCS.Wizards.WizardCore
 
 	public enum ModeValues
 	{
-		New = 0,
-		Modify = 1
+		New = 0
 	}
 
 	public enum InstanceAdviserState
@@ -113,11 +111,9 @@ namespace Alvovio.VCS.Wizards.WizardCore
 	/// </summary>
 	public enum RESOURCE_STATUS
 	{
-		UNKNOWN = 0,
 		OFFLINE = 1,
 		ONLINE = 2,
-		RES_ONLINE = ONLINE,
-		FAULTED = 4
+		RES_ONLINE = ONLINE
 	}
 
 	public enum OBJECT_STATE

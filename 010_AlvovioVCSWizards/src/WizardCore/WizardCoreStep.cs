@@ -110,13 +110,15 @@ namespace Alvovio.VCS.Wizards.WizardCore
 
 		/// <summary>
 		/// A new group on the selected systems with a virtual server made of the LanmanAdviser's
-		/// name and address; a taken name gets a number appended.
+		/// name and address. Its name is strGroupName with the first free number appended; the
+		/// caller renames it (and its Lanman resource) when strGroupName itself is free.
 		/// </summary>
 		public static HGroup CreateBaseServiceGroup(string strGroupName, bool bCreateVirtualServer)
 		{
-			string strName = strGroupName;
-			for(int i = 1; m_hClus.Group.ContainsKey(strName); i++)
-				strName = strGroupName + "_" + i;
+			int i = 1;
+			while(m_hClus.Group.ContainsKey(strGroupName + "_" + i))
+				i++;
+			string strName = strGroupName + "_" + i;
 			HGroup hGroup = m_hClus.AddGroup(strName);
 			foreach(string strSys in s_arrSystems)
 				hGroup.SystemList.Add(new HSystem(strSys));
@@ -152,12 +154,19 @@ namespace Alvovio.VCS.Wizards.WizardCore
 			return false;
 		}
 
-		/// <summary>Writes the cluster, with the group configured, back to the cluster engine.</summary>
+		/// <summary>
+		/// Writes the cluster, with the group configured, back to the cluster engine; not when
+		/// the group could not be built or updated (Result.out_IsSuccess false).
+		/// </summary>
 		public void Commit()
 		{
+			if(!stepData.Result[0].out_IsSuccess)
+			{
+				GetLogObject().LogError("WizardCoreStep::Commit", "The service group was not configured; nothing is committed");
+				return;
+			}
 			GetLogObject().LogInfo("WizardCoreStep::Commit", "Committing the service group " + (Group == null ? "" : Group.Name));
 			ClusterEngine.Commit(m_hClus);
-			stepData.Result[0].out_IsSuccess = true;
 		}
 	}
 

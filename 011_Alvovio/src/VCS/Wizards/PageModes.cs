@@ -8,7 +8,6 @@ namespace Alvovio.VCS.Wizards.WizardCore
     {
         public enum ServiceGroupMode
         {
-            New = 0,
             Edit = 1
         }
     }
@@ -21,7 +20,6 @@ namespace Alvovio.VCS.Wizards.WizardCore
     {
         public enum MonitorMode
         {
-            OFFLINE = 1,
             ONLINE = 2,
             NOTCONFIGURED = 3
         }

@@ -694,7 +694,10 @@ namespace Alvovio.VCS.Wizards
             HtmlElement htmlElement = null;
 
             // scroll to the instance/database section in HTML report
-            htmlElement = webBrowserDatabaseDetail.Document?.GetElementById(e.Node.FullPath);
+            if (webBrowserDatabaseDetail.Document != null)
+            {
+                htmlElement = webBrowserDatabaseDetail.Document.GetElementById(e.Node.FullPath);
+            }
 
             // GetElementById returns null when no element has this id, for example while the
             // document is still loading. In that case nothing scrolls.
