@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using Alvovio.CCF.Utils;
 using Alvovio.AgentPack;
 
 namespace Alvovio
@@ -53,41 +54,6 @@ namespace Alvovio
 		public void InitializeRepoistory()
 		{
 			InitializeRepository();
-		}
-
-		/// <summary>Base of the typed tables: columns are added by name and type.</summary>
-		public abstract class TypedTable<TRow> : DataTable, System.Collections.IEnumerable where TRow : DataRow
-		{
-			protected TypedTable(string strName, params object[] arrColumns)
-			{
-				this.TableName = strName;
-				for (int i = 0; i < arrColumns.Length; i += 2)
-				{
-					base.Columns.Add((string)arrColumns[i], (Type)arrColumns[i + 1]);
-				}
-			}
-
-			public int Count { get { return this.Rows.Count; } }
-
-			public TRow this[int index] { get { return (TRow)this.Rows[index]; } }
-
-			protected TRow AddRow(params object[] arrValues)
-			{
-				TRow row = (TRow)this.NewRow();
-				row.ItemArray = arrValues;
-				this.Rows.Add(row);
-				return row;
-			}
-
-			public System.Collections.IEnumerator GetEnumerator()
-			{
-				return this.Rows.GetEnumerator();
-			}
-
-			protected override Type GetRowType()
-			{
-				return typeof(TRow);
-			}
 		}
 
 		public class SoftwareInfoDataTable : TypedTable<SoftwareInfoRow>

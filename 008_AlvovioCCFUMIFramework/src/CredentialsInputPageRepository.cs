@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using Alvovio.CCF.Utils;
 
 namespace Alvovio.CCF.UMIFramework.CredentialPageFramework
 {
@@ -44,36 +45,6 @@ namespace Alvovio.CCF.UMIFramework.CredentialPageFramework
 		public void InitializeRepository()
 		{
 			PageResetInfo.AddPageResetInfoRow(false, false);
-		}
-
-		/// <summary>Base of the typed tables: columns are added by name and type.</summary>
-		public abstract class TypedTable<TRow> : DataTable where TRow : DataRow
-		{
-			protected TypedTable(string strName, params object[] arrColumns)
-			{
-				this.TableName = strName;
-				for (int i = 0; i < arrColumns.Length; i += 2)
-				{
-					base.Columns.Add((string)arrColumns[i], (Type)arrColumns[i + 1]);
-				}
-			}
-
-			public int Count { get { return this.Rows.Count; } }
-
-			public TRow this[int index] { get { return (TRow)this.Rows[index]; } }
-
-			protected TRow AddRow(params object[] arrValues)
-			{
-				TRow row = (TRow)this.NewRow();
-				row.ItemArray = arrValues;
-				this.Rows.Add(row);
-				return row;
-			}
-
-			protected override Type GetRowType()
-			{
-				return typeof(TRow);
-			}
 		}
 
 		public class PageResetInfoDataTable : TypedTable<PageResetInfoRow>
