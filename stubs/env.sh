@@ -6,6 +6,8 @@ export MONO_IOMAP=all
 export MONO_REGISTRY_PATH="${TMPDIR:-/tmp}/commoncnfg-registry"
 rm -rf "$MONO_REGISTRY_PATH" && cp -r "$STUBS_DIR/registry" "$MONO_REGISTRY_PATH"
 export TEMP="${TEMP:-${TMPDIR:-/tmp}}"
+# Tahoma, the pages' font, as Liberation Sans (fonts-liberation): Mono then lays them out as designed.
+export FONTCONFIG_FILE="$STUBS_DIR/fonts.conf"
 # Sign-in stand-ins check DOMAIN<TAB>user<TAB>password lines in this file.
 export STUB_ACCOUNTS="$STUBS_DIR/accounts.txt"
 # 009: SFMH InstallDir -> stubs/sfmh/ (xprtlc stand-in); the management server's state, one folder per server that is up.

@@ -516,10 +516,8 @@ namespace Alvovio.VCS.Wizards
                                         Messages.Err_30001_SQLDATA_REGREPDATA_SAME,
                                         CCCommonInterfaces.enumMSGFLAGS.OKCancel, CCCommonInterfaces.enumMSGDEFAULTBTN.Cancel, CCCommonInterfaces.enumMSGICON.Error);
 
-                                    // The dialog offers OK and Cancel, and only a No result turns
-                                    // setup off. With these flags, Cancel leaves
-                                    // bRegistryReplicationSetup true.
-                                    if (retMSGResults == CCCommonInterfaces.enumMSGResults.No)
+                                    // Cancel keeps the page: the user selects another path.
+                                    if (retMSGResults == CCCommonInterfaces.enumMSGResults.Cancel)
                                         bRegistryReplicationSetup = false;
                                     else
                                         bRegistryReplicationSetup = true;

@@ -27,13 +27,14 @@ namespace SQLWizard.Tests
 	class FakeContainer : ICCGUIStepContainer, IContextInfo
 	{
 		public readonly List<string> m_messages = new List<string>();
+		public enumMSGResults m_answer = enumMSGResults.OK;
 
 		public void SetContext(IContextInfo objCtxt) { }
 		public enumMSGResults ShowMessage(object objOwner, string strMsg, string strCaption, enumMSGFLAGS flags,
 			enumMSGDEFAULTBTN defBtn, enumMSGICON icon, string strHelpLink, object objExtra)
 		{
 			m_messages.Add(strMsg);
-			return enumMSGResults.OK;
+			return m_answer;
 		}
 		public int ShowPage(IStep objStep, ArrayList arrLHSPanel) { return 0; }
 		public void Finish() { }
@@ -121,14 +122,7 @@ namespace SQLWizard.Tests
 		// The units after the instance selection page, as the solution orders them.
 		void ConfigureAndCommit(string strRegRepPath)
 		{
-			m_step.ValidateFilestreamShareNames();
-			m_step.ValidateInstanceConfig();
-			m_step.DeepDiscoverSelectedSQLInstances();
-			m_step.ValidateDatabaseFiles();
-			m_step.PopulateDefaultDetailMonitoringInfo();
-			m_step.LoadDetailMonitoringInformation();
-			m_step.ConfigureServiceGroup();
-			m_step.BuildStorageResourcesForUserDataBases();
+			ConfigureStorage();
 			m_rep.RegRepVolume[0].MountPoint = strRegRepPath;
 			m_step.BuildRegRepResources();
 			SQLWizardStepRep.SQLServerRow row = Instance("SQL2008");
@@ -139,6 +133,19 @@ namespace SQLWizard.Tests
 			m_step.UpdateDNSOptionsSettings();
 			m_step.AddSQLWizardTasks();
 			m_step.CommitTasks();
+		}
+
+		// Up to the registry replication page.
+		void ConfigureStorage()
+		{
+			m_step.ValidateFilestreamShareNames();
+			m_step.ValidateInstanceConfig();
+			m_step.DeepDiscoverSelectedSQLInstances();
+			m_step.ValidateDatabaseFiles();
+			m_step.PopulateDefaultDetailMonitoringInfo();
+			m_step.LoadDetailMonitoringInformation();
+			m_step.ConfigureServiceGroup();
+			m_step.BuildStorageResourcesForUserDataBases();
 		}
 
 		XmlElement Group(string strName)
@@ -238,6 +245,21 @@ namespace SQLWizard.Tests
 			XmlElement xGroup = Group("SQL-SQLVS");
 			Assert.Equal("SQLVS2", Attr((XmlElement)xGroup.SelectSingleNode("Resource[@Type='Lanman']"), "VirtualName"));
 			Assert.Single(xGroup.SelectNodes("Resource[@Type='SQLServer']").Cast<XmlNode>());
+		}
+
+		// Err_30001 (OK/Cancel): Cancel keeps the registry replication page, OK goes on.
+		[Theory]
+		[InlineData(enumMSGResults.Cancel, false)]
+		[InlineData(enumMSGResults.OK, true)]
+		public void RegRepOnTheDataDriveGoesOnOnlyOnOK(enumMSGResults answer, bool bGoesOn)
+		{
+			LoadAndDiscover(ServiceGroupMode.NEWGROUP, "", "SQLVS");
+			SelectSQL2008();
+			ConfigureStorage();
+			m_rep.RegRepVolume[0].MountPoint = "S:";
+			m_gui.m_answer = answer;
+			m_step.BuildRegRepResources();
+			Assert.Equal(bGoesOn, m_rep.CanGoNext[0].CanGoNextPage);
 		}
 
 		[Fact]

@@ -241,7 +241,11 @@ namespace SQLWizardPages.Tests
 			SQLWizardStepRep.SQLFileDetailMonitorRow rowScript;
 			SQLDMConfigPage page = NewDMPage("DB_Monitor", out rowScript);
 			// the grid lists the selected instance and hands it to the editor
-			Assert.Same(m_rep.SQLServer[0], Field<Alvovio.VCS.Wizards.SQLDMPage.SQLDMInputEditor>(page, "sqlDMEditorControl").SQLInstance);
+			Alvovio.VCS.Wizards.SQLDMPage.SQLDMInputEditor editor = Field<Alvovio.VCS.Wizards.SQLDMPage.SQLDMInputEditor>(page, "sqlDMEditorControl");
+			Assert.Same(m_rep.SQLServer[0], editor.SQLInstance);
+			// the editor shows whole, down to the fault check box (Tahoma as env.sh substitutes it)
+			CheckBox fault = Field<CheckBox>(editor, "failoverOnDMFailureCheckBox");
+			Assert.True(editor.ClientRectangle.Contains(editor.RectangleToClient(fault.Parent.RectangleToScreen(fault.Bounds))));
 
 			Assert.NotEqual(0, page.OnWizardNext());
 			Assert.StartsWith(Msg("Err_40002_EmptyDMDatabaseList"), m_gui.m_status[m_gui.m_status.Count - 1]);

@@ -52,10 +52,9 @@
         <xsl:text> </xsl:text><xsl:value-of select="r:DatabaseName"/>
       </h4>
       <table>
-        <tr><th>File</th><th>Type</th><th>Path</th><th>On shared storage</th></tr>
+        <tr><th>Type</th><th>Path</th><th>On shared storage</th></tr>
         <xsl:for-each select="key('file', concat(r:InstanceName, '\', r:DatabaseName))">
           <tr>
-            <td><xsl:value-of select="r:FileName"/></td>
             <td><xsl:value-of select="r:Type"/></td>
             <td><xsl:value-of select="r:FilePath"/></td>
             <td>
