@@ -192,13 +192,20 @@ namespace CommonCnfgMain
 			return ERR_SUCCESS;
 		}
 
-		//The LHS entries of the GUI steps on the way: the units run so far (oldest first), then
+		//The LHS entries of the GUI steps on the way: the units run so far (oldest first, each once), then
 		//the default way on from the current unit. A unit with FlushLHS starts the list anew.
 		public ArrayList GenerateLHSPanel()
 		{
 			ArrayList arrEntries = new ArrayList();
 			ArrayList arrUnits = new ArrayList(m_EUStack.ToArray());
 			arrUnits.Reverse();
+			for(int i = arrUnits.Count - 1; i > 0; i--)
+			{
+				if(arrUnits.IndexOf(arrUnits[i]) < i)
+				{
+					arrUnits.RemoveAt(i);
+				}
+			}
 
 			CCSolution.ExecutionUnitRow rowUnit = (CCSolution.ExecutionUnitRow)m_mapExecNoExecUnit[m_lCurrExecUnit];
 			int lNext = GetNextExecUnit(rowUnit, true);

@@ -39,6 +39,8 @@ namespace CommonCnfgMain.Tests
 			Assert.Equal(new object[] { "A", "B", "D" }, new LHSEngine().PanelAfter(1).ToArray());
 			Assert.Equal(new object[] { "A", "B", "C" }, new LHSEngine().PanelAfter(1, 2, 3).ToArray());
 			Assert.Equal(new object[] { "E" }, new LHSEngine().PanelAfter(1, 2, 4, 5).ToArray());
+			// a check that sent the run back to B twice: each entry once
+			Assert.Equal(new object[] { "A", "B", "C" }, new LHSEngine().PanelAfter(1, 2, 3, 2, 3, 2, 3).ToArray());
 		}
 	}
 }
