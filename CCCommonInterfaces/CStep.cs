@@ -84,9 +84,11 @@ namespace CCCommonInterfaces
 
 		public virtual void DumpRep()
 		{
-			if(m_dsStepRep != null)
+			DataSet dsRep = null;
+			GetDataRW(ref dsRep);
+			if(dsRep != null)
 			{
-				GetLogObject().LogDbg(GetStringForDebug() + "DumpRep", m_dsStepRep.GetXml());
+				GetLogObject().LogDbg(GetStringForDebug() + "DumpRep", dsRep.GetXml());
 			}
 		}
 

@@ -252,6 +252,8 @@ namespace AgentPack.Tests
 			Assert.Equal(arrUploaded.Length, Directory.Exists(strTypes) ? Directory.GetFiles(strTypes).Length : 0);
 			string strLog = File.ReadAllText(Path.Combine(m_strDir, "PMTypeUpdate.log"));
 			Assert.Equal(arrUploaded.Length, strLog.Split(new string[] { "pm script succeeded" }, StringSplitOptions.None).Length - 1);
+			// the last unit dumps the step's repository: each type's task and its result
+			Assert.Equal(arrUploaded.Length, strLog.Split(new string[] { "<TaskMode>Passed</TaskMode>" }, StringSplitOptions.None).Length - 1);
 			// Refused credentials end the run at the filter: the units after it do not run.
 			Assert.Equal(arrUploaded.Length > 0, strLog.Contains("LoadResourceTypeInfo"));
 		}
