@@ -192,8 +192,8 @@ namespace CommonCnfgMain
 			return ERR_SUCCESS;
 		}
 
-		//The LHS entries of the GUI steps on the way: the units run so far (oldest first, each once), then
-		//the default way on from the current unit. A unit with FlushLHS starts the list anew.
+		//The LHS entries of the GUI steps on the way: the units run so far (oldest first, each once),
+		//then the default way on from the current unit. A unit with FlushLHS starts the list anew.
 		public ArrayList GenerateLHSPanel()
 		{
 			ArrayList arrEntries = new ArrayList();
