@@ -69,8 +69,8 @@ namespace Alvovio.Installer.Common
 
 			string strUpgradePrefix = "";
 			// IsIsUpgradeNull is checked first because reading a null typed DataSet column throws;
-			// this also assumes Workflow holds at least one row.
-			if(!this.pageRepository.Workflow[0].IsIsUpgradeNull() && this.pageRepository.Workflow[0].IsUpgrade)
+			// an empty Workflow table means no upgrade prefix.
+			if(this.pageRepository.Workflow.Count > 0 && !this.pageRepository.Workflow[0].IsIsUpgradeNull() && this.pageRepository.Workflow[0].IsUpgrade)
 	        {
 		         strUpgradePrefix = "upgrade";
 	        }

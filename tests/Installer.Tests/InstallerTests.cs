@@ -135,7 +135,7 @@ namespace Installer.Tests
 		}
 
 		[Fact]
-		public void EmptyWorkflowGivesUnprefixedLicenseAndNoWelcome()
+		public void EmptyWorkflowGivesUnprefixedLicenseAndWelcome()
 		{
 			Rep(enumInstallMode.FRESH);
 			TestContext ctx;
@@ -143,9 +143,10 @@ namespace Installer.Tests
 			DefaultStepRepository rep = PageRep(step, null, false);
 
 			step.LoadLicenseFile();
+			step.LoadWelcomeFile();
 
 			Assert.Equal(s_strBin + @"\enu\LICENSE.HTM", rep.LicenseFile[0].FileLocation);
-			Assert.ThrowsAny<Exception>(() => step.LoadWelcomeFile());
+			Assert.Equal(s_strBin + @"\enu\InstallWelcome.html", rep.WelcomeFile[0].FileName);
 		}
 
 		[Fact]
