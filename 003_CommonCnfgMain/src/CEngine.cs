@@ -1721,7 +1721,17 @@ namespace CommonCnfgMain
 			for(j=0; j < arrayRows.Length; j++)
 			{
 				// Inputs are always bound here, whatever bBindInput RunExecUnit was given.
-				objEngine.BindStep(arrayRows[j],true);
+				try
+				{
+					objEngine.BindStep(arrayRows[j],true);
+				}
+				catch(Exception bindEx)
+				{
+					ex = bindEx;
+					StepInvokeState objBindState = objEngine.m_mapStepPtrState[objEngine.m_mapStepNoPointer[arrayRows[j].StepNo]] as StepInvokeState;
+					objBindState.m_excp = bindEx;
+					break;
+				}
 				objEngine.RunStep(arrayRows[j],true);
 
 				IStep i_objStep;

@@ -89,6 +89,16 @@ namespace CommonCnfgMain.Tests
 		}
 
 		[Fact]
+		public void InputThatCannotBeBoundEndsTheRunWithExitCode1()
+		{
+			(int iCode, string[] arrLines) = RunEngine("-s EngineTests/Bind.xml -q");
+			Assert.Equal("Configuration Wizard: V-52410-301-1", arrLines[0]);
+			Assert.StartsWith("System.FormatException", arrLines[1]);
+			Assert.DoesNotContain(arrLines, l => l.StartsWith("Report:"));
+			Assert.Equal(1, iCode);
+		}
+
+		[Fact]
 		public void SingleInstanceSolutionRunningShowsInstanceExists()
 		{
 			// This process holds the lock a first engine would hold; the engine is another process.
