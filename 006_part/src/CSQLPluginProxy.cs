@@ -294,6 +294,7 @@ public class CSQLPluginProxy : CPlugin, IDisposable
 		rowArray = null;
 		row = null;
 		exception = null;
+		Monitor.Enter(m_staticSQLRepository);
 		try
 		{
 			table = null;
@@ -328,6 +329,10 @@ public class CSQLPluginProxy : CPlugin, IDisposable
 		{
 			exception = exception1;
 			throw exception;
+		}
+		finally
+		{
+			Monitor.Exit(m_staticSQLRepository);
 		}
 	}
 
