@@ -56,8 +56,11 @@ namespace Alvovio.CCF.Controls
         ctl.TextBox.Text = Convert.ToString(this.Value);
         // Removing before adding means repeated edits never attach the column's handler twice, so
         // one click never raises it more than once.
-        ctl.ButtonClicked -= new ButtonClickEventHandler(col.ButtonClickedDelegate);
-        ctl.ButtonClicked += new ButtonClickEventHandler(col.ButtonClickedDelegate);
+        if (col.ButtonClickedDelegate != null)
+        {
+          ctl.ButtonClicked -= new ButtonClickEventHandler(col.ButtonClickedDelegate);
+          ctl.ButtonClicked += new ButtonClickEventHandler(col.ButtonClickedDelegate);
+        }
       }
     }
 
@@ -106,7 +109,8 @@ namespace Alvovio.CCF.Controls
         this.Value = ctl.TextBox.Text;
         // Unhooking here keeps the shared control from raising this column's handler while it
         // edits a cell in another column.
-        ctl.ButtonClicked -= new ButtonClickEventHandler(col.ButtonClickedDelegate);
+        if (col.ButtonClickedDelegate != null)
+          ctl.ButtonClicked -= new ButtonClickEventHandler(col.ButtonClickedDelegate);
       }
 
       base.DetachEditingControl();
