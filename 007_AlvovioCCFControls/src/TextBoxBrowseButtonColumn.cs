@@ -88,7 +88,7 @@ namespace Alvovio.CCF.Controls
     [ReadOnly(false)]
     [Browsable(true)]
     [Description("Defines the state of the button.")]
-    [DefaultValue(true)]
+    [DefaultValue(false)]
     public bool ButtonVisible
     {
       get
@@ -108,7 +108,7 @@ namespace Alvovio.CCF.Controls
     [ReadOnly(false)]
     [Browsable(true)]
     [Description("Defines the state of the textbox.")]
-    [DefaultValue(true)]
+    [DefaultValue(false)]
     public bool TextBoxReadonly
     {
       get
