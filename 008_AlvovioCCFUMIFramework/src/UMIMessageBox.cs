@@ -109,11 +109,11 @@ namespace Alvovio.CCF.UMIFramework
       {
       string UMILabel = "";
 
-      // When false, the id is shown with this instance's facility, after keeping only its low 16
-      // bits.
+      // When false, the id is shown with the facility embedded in it; the severity bits are
+      // dropped first.
       if (ignoreEmbeddedFacility == false)
       	{
-        UMILabel = GetUMILabel(messageIdFromMC);
+        UMILabel = GetUMILabel(messageIdFromMC & 0x3FFFFFFF, false);
         }
       else
       	{
