@@ -108,17 +108,17 @@ namespace Alvovio.VCS.AgentPack
                     }
                     else
                     {
-                        logContex.LogError("XPRTLConnector", "failed to open sfmh base key " + sfmhKeyName);
+                        if (logContex != null) logContex.LogError("XPRTLConnector", "failed to open sfmh base key " + sfmhKeyName);
                     }
                 }
                 else
                 {
-                    logContex.LogError("XPRTLConnector", "failed to open HKLM ");
+                    if (logContex != null) logContex.LogError("XPRTLConnector", "failed to open HKLM ");
                 }
             }
             catch (Exception e)
             {
-                logContex.LogError("XPRTLConnector", "Exception in finding sfmh install dir. Exception is " + e.ToString());
+                if (logContex != null) logContex.LogError("XPRTLConnector", "Exception in finding sfmh install dir. Exception is " + e.ToString());
             }
         }
 
@@ -274,12 +274,14 @@ namespace Alvovio.VCS.AgentPack
             xprtlcProcess.Exited += new EventHandler(XprtlcExited);
             logContex.LogError(fName, "launching " + HideSecrets(xprtlcProcess.StartInfo.Arguments));
             processDoneEvent = new AutoResetEvent(false);
+            xprtlcProcess.ErrorDataReceived += new DataReceivedEventHandler(XprtlcErrorOutputHandler);
             xprtlcProcess.Start();
+            xprtlcProcess.BeginErrorReadLine();
             logContex.LogError(fName, "waiting for " + HideSecrets(xprtlcProcess.StartInfo.Arguments));
             /* wait unitil XprtlcExited is called. https://support.microsoft.com/default.aspx?scid=kb;EN-US;324572 */
-            processDoneEvent.WaitOne();
             xprtcOutPut.Append( xprtlcProcess.StandardOutput.ReadToEnd());
-            xprtcErrorOutPut.Append( xprtlcProcess.StandardError.ReadToEnd());
+            processDoneEvent.WaitOne();
+            xprtlcProcess.WaitForExit();
             logContex.LogError(fName, "completed" + HideSecrets(xprtlcProcess.StartInfo.Arguments));
             int exitCode = xprtlcProcess.ExitCode;
             // A zero exit code means xprtlc completed. With parseOutput, the server script's own

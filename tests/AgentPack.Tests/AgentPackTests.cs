@@ -257,5 +257,26 @@ namespace AgentPack.Tests
 			// Refused credentials end the run at the filter: the units after it do not run.
 			Assert.Equal(arrUploaded.Length > 0, strLog.Contains("LoadResourceTypeInfo"));
 		}
+
+		// Without the SFMH install key the wizard still starts: the page is shown and the sign-in
+		// check refuses the server with Err_1030.
+		[Fact]
+		public void TypeUpdateSolution_WithoutSFMHRefusesTheServerOnThePage()
+		{
+			ProcessStartInfo psi = new ProcessStartInfo("mono",
+				"CommonCnfgMain.exe -s PMTypeUpdate-Solution.xml -e 1 -q -i PMTypeUpdate-Input.xml");
+			psi.WorkingDirectory = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "PMTypeUpdate");
+			psi.UseShellExecute = false;
+			psi.RedirectStandardOutput = true;
+			psi.EnvironmentVariables["TEMP"] = psi.EnvironmentVariables["TMPDIR"] = m_strDir;
+			psi.EnvironmentVariables["MONO_REGISTRY_PATH"] = Path.Combine(m_strDir, "registry");
+			using(Process p = Process.Start(psi))
+			{
+				string strOut = p.StandardOutput.ReadToEnd();
+				p.WaitForExit();
+				Assert.Contains("Page: Product Management Server credentials", strOut);
+				Assert.Contains("V-0-20073-1030", strOut);
+			}
+		}
 	}
 }
