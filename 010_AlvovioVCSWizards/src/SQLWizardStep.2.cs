@@ -712,9 +712,9 @@ namespace Alvovio.VCS.Wizards
 
 			ArrayList instances = new ArrayList();
 
-            // A null group gives an empty list. validateSQLServiceGroupVersion treats that as "no
-            // instances".
-            if (hSQLGrp == null)
+            // A null group, or a group with no SQL Server resources, gives an empty list.
+            // validateSQLServiceGroupVersion treats that as "no instances".
+            if (hSQLGrp == null || !hSQLGrp.ResourceOfType.ContainsKey(ResTypes.SQLSERVER))
                 return instances;
 
             TVector<HResource> sqlResourcesVector = hSQLGrp.ResourceOfType[ResTypes.SQLSERVER];
