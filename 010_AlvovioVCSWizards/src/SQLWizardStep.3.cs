@@ -748,11 +748,13 @@ namespace Alvovio.VCS.Wizards
                     {
                         if (child.Type == ResTypes.MOUNT || child.Type == ResTypes.MOUNTV || child.Type == ResTypes.MOUNTMONITOR)
                         {
-                            // This assumes every such child's MOUNTPATH is registered in group
-                            // storage. Unlike deleteAllChildStorage, a missing entry is not
-                            // checked here.
+                            // As in deleteAllChildStorage, a MOUNTPATH that is not registered
+                            // in group storage is skipped.
                             storage = hSQLlServiceGroup.Storage[(string)child[AttrNames.MOUNTPATH]];
-                            childStorages.Add(storage.MountPoint);
+                            if (storage != null)
+                            {
+                                childStorages.Add(storage.MountPoint);
+                            }
                         }
                     }
                 }
