@@ -524,7 +524,7 @@ namespace Alvovio.VCS.Wizards
                         GetLogObject().LogError(functionName, string.Format("The share name {0} already existing on this system for instance {1}", shareName, row.InstanceName));
                         instanceNamesWithDuplicateShareNames.Add(row.InstanceName);
                     }
-                    else if (shareName.IndexOf('$') >= 0)
+                    else if (shareName != null && shareName.IndexOf('$') >= 0)
                     {
                         GetLogObject().LogError(functionName, string.Format("The share name {0} Contains an invalid character for instance {1}", shareName, row.InstanceName));
                         instanceNamesWithDuplicateShareNames.Add(row.InstanceName);
