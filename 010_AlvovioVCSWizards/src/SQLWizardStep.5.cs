@@ -474,6 +474,7 @@ namespace Alvovio.VCS.Wizards
             {
                 GetLogObject().LogError(LogFunctionName, string.Format("Failed to create Service group {0}", serviceGroupName));
                 GetLogObject().LogError(LogFunctionName, e.ToString());
+                status = false;
 
                 umiMsgBox.ShowMessage("Err_30005_UNEXPECTED_ERROR", Messages.Err_30005_UNEXPECTED_ERROR);
 
@@ -628,9 +629,10 @@ namespace Alvovio.VCS.Wizards
                         failedInstancesList.Add(sqlInstance.InstanceName);
                         GetLogObject().LogError(LogFunctionName, "Failed to add some of the generic service resources or storage resources for instance: " + sqlInstance.InstanceName);
 
-                        // Unlike the new-instance branch, the handle is kept here, so the row
-                        // still points at the deleted resource afterwards.
+                        // As in the new-instance branch, the handle is cleared here, so the row
+                        // no longer points at the deleted resource afterwards.
                         deleteSQLServerResource(sqlInstance);
+                        sqlInstance.ResourceHandle = DBNull.Value;
                         status = false;
                     }
                 }
