@@ -45,7 +45,7 @@ namespace Alvovio.VCS.Wizards
             {
                 regRepFolderPath.Text = sqlWizardStepRep.RegRepVolume[0].MountPoint;
             }
-            else
+            else if (regRepFolderPath.Items.Count > 0)
             {
                 regRepFolderPath.Text = regRepFolderPath.Items[0].ToString();
             }
