@@ -45,6 +45,10 @@ namespace Alvovio.VCS.Wizards.SQLDMPage
                         // Only the first detail monitor row is edited.
                         detailMonitorInfo = SQLDMRows[0];
                     }
+                    else
+                    {
+                        detailMonitorInfo = null;
+                    }
                 }
                 else
                 {
@@ -111,7 +115,7 @@ namespace Alvovio.VCS.Wizards.SQLDMPage
             {
                 sqlInstance.IsDetailMonitoringEnabled = isChecked;
             }
-            dmInputsPanel.Enabled = isChecked;
+            dmInputsPanel.Enabled = isChecked && (null != detailMonitorInfo);
         }
 
         private void detailMonitorInterval_ValueChanged(object sender, EventArgs e)
