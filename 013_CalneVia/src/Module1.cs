@@ -491,7 +491,7 @@ internal partial class Module1
     internal static Boolean IsDllMainNotFired()
     {
         // All bits set (uint.MaxValue) marks a reason that has never been recorded.
-        return (__native_dllmain_reason != 4294967295u ? ((Byte)(1)) : ((Byte)(0))) != 0;
+        return (__native_dllmain_reason == 4294967295u ? ((Byte)(1)) : ((Byte)(0))) != 0;
     }
     [return: MarshalAs(UnmanagedType.U1)]
     internal static Boolean IsDllMainProcessAttach()
