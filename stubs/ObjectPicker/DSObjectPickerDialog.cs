@@ -1,7 +1,7 @@
 // Stand-in for the directory object picker (the COM object picker of Windows, objsel) that
 // the wrapper DSObjectPickerDialog shows: a plain dialog where the user types an account as
 // DOMAIN\user (or user@domain); the answer is given as its WinNT ADsPath, WinNT://DOMAIN/user.
-// Compiled into Alvovio.VCS.Wizards (see 010_AlvovioVCSWizards/Alvovio.VCS.Wizards.csproj).
+// Compiled into Alvovio.VCS.Wizards (see Alvovio.VCS.Wizards/Alvovio.VCS.Wizards.csproj).
 using System;
 using System.Drawing;
 using System.Windows.Forms;

@@ -1,4 +1,4 @@
-// Namespaces the step imports without using a type from them.
+// Namespaces the step and its pages import without using a type from them.
 namespace Alvovio.CCF.Log { }
 namespace Alvovio.CCF.CmdHelper { }
 namespace Alvovio.CCF.Batch { }
@@ -10,3 +10,7 @@ namespace Alvovio.Wrappers.VCSOne { }
 namespace Alvovio.VCS.Wizards.Utilities { }
 namespace Microsoft.VCS { }
 namespace Alvovio.Text.Localization { }
+namespace Alvovio.VCS.Wrappers.SysCommonDlgsWrapper { }
+namespace Alvovio.VCS.Wizards.UTILClass { }
+namespace Alvovio.VCS.SystemProvider { }
+namespace Alvovio.VCS.Wizards.SQLWizard { }
