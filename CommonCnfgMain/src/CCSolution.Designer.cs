@@ -13,44 +13,44 @@ namespace CommonCnfgMain {
             public event FilterVarRowChangeEventHandler FilterVarRowChanging {
                 [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
                 add {
-                    this.eq = ((FilterVarRowChangeEventHandler)(global::System.Delegate.Combine(this.eq, value)));
+                    this.filterVarRowChanging = ((FilterVarRowChangeEventHandler)(global::System.Delegate.Combine(this.filterVarRowChanging, value)));
                 }
                 [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
                 remove {
-                    this.eq = ((FilterVarRowChangeEventHandler)(global::System.Delegate.Remove(this.eq, value)));
+                    this.filterVarRowChanging = ((FilterVarRowChangeEventHandler)(global::System.Delegate.Remove(this.filterVarRowChanging, value)));
                 }
             }
             
             public event FilterVarRowChangeEventHandler FilterVarRowChanged {
                 [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
                 add {
-                    this.er = ((FilterVarRowChangeEventHandler)(global::System.Delegate.Combine(this.er, value)));
+                    this.filterVarRowChanged = ((FilterVarRowChangeEventHandler)(global::System.Delegate.Combine(this.filterVarRowChanged, value)));
                 }
                 [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
                 remove {
-                    this.er = ((FilterVarRowChangeEventHandler)(global::System.Delegate.Remove(this.er, value)));
+                    this.filterVarRowChanged = ((FilterVarRowChangeEventHandler)(global::System.Delegate.Remove(this.filterVarRowChanged, value)));
                 }
             }
             
             public event FilterVarRowChangeEventHandler FilterVarRowDeleting {
                 [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
                 add {
-                    this.es = ((FilterVarRowChangeEventHandler)(global::System.Delegate.Combine(this.es, value)));
+                    this.filterVarRowDeleting = ((FilterVarRowChangeEventHandler)(global::System.Delegate.Combine(this.filterVarRowDeleting, value)));
                 }
                 [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
                 remove {
-                    this.es = ((FilterVarRowChangeEventHandler)(global::System.Delegate.Remove(this.es, value)));
+                    this.filterVarRowDeleting = ((FilterVarRowChangeEventHandler)(global::System.Delegate.Remove(this.filterVarRowDeleting, value)));
                 }
             }
             
             public event FilterVarRowChangeEventHandler FilterVarRowDeleted {
                 [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
                 add {
-                    this.et = ((FilterVarRowChangeEventHandler)(global::System.Delegate.Combine(this.et, value)));
+                    this.filterVarRowDeleted = ((FilterVarRowChangeEventHandler)(global::System.Delegate.Combine(this.filterVarRowDeleted, value)));
                 }
                 [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
                 remove {
-                    this.et = ((FilterVarRowChangeEventHandler)(global::System.Delegate.Remove(this.et, value)));
+                    this.filterVarRowDeleted = ((FilterVarRowChangeEventHandler)(global::System.Delegate.Remove(this.filterVarRowDeleted, value)));
                 }
             }
 
@@ -252,32 +252,32 @@ namespace CommonCnfgMain {
             [global::System.Diagnostics.DebuggerNonUserCode()]
             protected override void OnRowChanged(global::System.Data.DataRowChangeEventArgs e) {
                 base.OnRowChanged(e);
-                if ((this.er != null)) {
-                    this.er(this, new FilterVarRowChangeEvent(((FilterVarRow)(e.Row)), e.Action));
+                if ((this.filterVarRowChanged != null)) {
+                    this.filterVarRowChanged(this, new FilterVarRowChangeEvent(((FilterVarRow)(e.Row)), e.Action));
                 }
             }
             
             [global::System.Diagnostics.DebuggerNonUserCode()]
             protected override void OnRowChanging(global::System.Data.DataRowChangeEventArgs e) {
                 base.OnRowChanging(e);
-                if ((this.eq != null)) {
-                    this.eq(this, new FilterVarRowChangeEvent(((FilterVarRow)(e.Row)), e.Action));
+                if ((this.filterVarRowChanging != null)) {
+                    this.filterVarRowChanging(this, new FilterVarRowChangeEvent(((FilterVarRow)(e.Row)), e.Action));
                 }
             }
             
             [global::System.Diagnostics.DebuggerNonUserCode()]
             protected override void OnRowDeleted(global::System.Data.DataRowChangeEventArgs e) {
                 base.OnRowDeleted(e);
-                if ((this.et != null)) {
-                    this.et(this, new FilterVarRowChangeEvent(((FilterVarRow)(e.Row)), e.Action));
+                if ((this.filterVarRowDeleted != null)) {
+                    this.filterVarRowDeleted(this, new FilterVarRowChangeEvent(((FilterVarRow)(e.Row)), e.Action));
                 }
             }
             
             [global::System.Diagnostics.DebuggerNonUserCode()]
             protected override void OnRowDeleting(global::System.Data.DataRowChangeEventArgs e) {
                 base.OnRowDeleting(e);
-                if ((this.es != null)) {
-                    this.es(this, new FilterVarRowChangeEvent(((FilterVarRow)(e.Row)), e.Action));
+                if ((this.filterVarRowDeleting != null)) {
+                    this.filterVarRowDeleting(this, new FilterVarRowChangeEvent(((FilterVarRow)(e.Row)), e.Action));
                 }
             }
             

@@ -883,10 +883,10 @@ namespace CommonCnfgMain {
             private global::System.Data.DataColumn columnFilter;
             private global::System.Data.DataColumn columnSortBy;
             private global::System.Data.DataColumn columnFeatureName;
-            private FilterVarRowChangeEventHandler eq;
-            private FilterVarRowChangeEventHandler er;
-            private FilterVarRowChangeEventHandler es;
-            private FilterVarRowChangeEventHandler et;
+            private FilterVarRowChangeEventHandler filterVarRowChanging;
+            private FilterVarRowChangeEventHandler filterVarRowChanged;
+            private FilterVarRowChangeEventHandler filterVarRowDeleting;
+            private FilterVarRowChangeEventHandler filterVarRowDeleted;
         }
 
         /// <summary>
