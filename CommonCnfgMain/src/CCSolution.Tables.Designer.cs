@@ -5,7 +5,7 @@ namespace CommonCnfgMain {
     
     /// <summary>
     ///Represents a strongly typed in-memory cache of data: the DataSet body, its tables and
-    ///relations (the row classes are in CCSolution.Designer.cs, .2 and .3).
+    ///relations (the row classes are in CCSolution.Designer.cs, .StepRows and .InputRows).
     ///</summary>
     public partial class CCSolution : global::System.Data.DataSet {
         

@@ -1,7 +1,7 @@
 namespace CalneVia {
     /// <summary>
     ///Represents a strongly typed in-memory cache of data: the DataSet body and the tables the
-    ///row classes of VALTARENRep.cs and VALTARENRep.2-4.Designer.cs belong to.
+    ///row classes of VALTARENRep.cs and the other VALTARENRep.*.Designer.cs files belong to.
     ///</summary>
     [global::System.Serializable()]
     [global::System.ComponentModel.DesignerCategoryAttribute("code")]
