@@ -196,7 +196,7 @@ namespace Alvovio.VCS.Wizards
             return base.OnStepLoad();
         }
 
-        //Bug#:2752190: When ever the service group selection is changed, reset all the existing data stored in the adviser.
+        //When ever the service group selection is changed, reset all the existing data stored in the adviser.
         private void WizardCoreStep_OnGroupChanged(HGroup hCurrGroup, HGroup hPrevGroup)
         {
             // SQLServer is cleared last. The tables cleared before it are child tables that refer

@@ -497,7 +497,7 @@ namespace Alvovio.VCS.Wizards
                     hMount.Recover();
                 }
                 //Add the mount as a child of datafile. so when dependency
-                // is established , the mount is automatically added too. Bug #1195361
+                // is established , the mount is automatically added too.
                 if (setMountResAttrib)
                 {
                     parentResource[AttrNames.MOUNTRESNAME] = new HAttribute(hMount.MountResName);
