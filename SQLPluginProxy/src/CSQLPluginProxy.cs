@@ -39,9 +39,8 @@ public class CSQLPluginProxy : CPlugin, IDisposable
 
 	public override int Discover()
 	{
-		int num = 0;
 		base.GetLogObject().LogDebugMsg(0, 2, "CSQLPluginProxy::Discover", "Entered");
-		num = base.Discover(this);
+		int num = base.Discover(this);
 		base.GetLogObject().LogDebugMsg(0, 2, "CSQLPluginProxy::Discover", "Leaving");
 		return num;
 	}
@@ -49,40 +48,24 @@ public class CSQLPluginProxy : CPlugin, IDisposable
 	public override int OnDiscover(string m_currentNode, string pszResult)
 	{
 		SQLPluginProxy.SQLRepository repository = null;
-		string str;
-		DataTable table;
-		int num2;
-		int num3;
-		int num4;
-		DataRow row;
-		Exception exception;
-		DataRow[] rowArray;
-		string str2;
-		char[] separator;
-		DataRow[] rowArray2;
-		DataRow row2;
-		DataRow[] rowArray3;
-		string str4;
-		string[] strArray;
-		DataTable table2;
-		string filterExpression;
-		string str7;
+		string errorString = null;
+		DataTable discoverTable = null;
+		int nodeRowIndex;
+		int instanceIndex;
+		int errorCode;
+		DataRow nodeRow = null;
+		DataRow[] nodeRows = null;
+		string nodeIP = null;
+		char[] separator = null;
+		DataRow[] sharedInstanceRows = null;
+		DataRow instanceRow = null;
+		DataRow[] reportedInstances = null;
+		string nodeFilter = null;
+		string[] nodeParts = null;
+		DataTable sharedDiscoverTable = null;
+		string filterExpression = null;
+		string ip = null;
 		StringReader reader = null;
-		table = null;
-		str7 = null;
-		str = null;
-		rowArray3 = null;
-		row2 = null;
-		filterExpression = null;
-		rowArray2 = null;
-		table2 = null;
-		separator = null;
-		strArray = null;
-		str2 = null;
-		str4 = null;
-		rowArray = null;
-		row = null;
-		exception = null;
 		if ((null == pszResult) || (0 == pszResult.Length))
 		{
 			base.GetLogObject().LogDebugMsg(0, 1, "CSQLPluginProxy::OnDiscover", "Discover result is NULL.");
@@ -97,74 +80,70 @@ public class CSQLPluginProxy : CPlugin, IDisposable
 			CPlugin.UpdateSchema(repository);
 			reader = new StringReader(pszResult);
 			repository.ReadXml(reader);
-			table = repository.Tables["Discover"];
+			discoverTable = repository.Tables["Discover"];
 			// Only the first Discover row is read. If there is no such row, this throws and the
 			// catch block rolls back.
-			str7 = table.Rows[0]["IP"] as string;
-			num4 = (int) table.Rows[0]["ErrorCode"];
-			str = table.Rows[0]["ErrorString"] as string;
-			if ((null == str) || (0 == str.Length))
+			ip = discoverTable.Rows[0]["IP"] as string;
+			errorCode = (int) discoverTable.Rows[0]["ErrorCode"];
+			errorString = discoverTable.Rows[0]["ErrorString"] as string;
+			if ((null == errorString) || (0 == errorString.Length))
 			{
 				// An empty error string is stored as "0".
-				str = "0";
+				errorString = "0";
 			}
 			// Drops the parsed Discover rows so Merge brings in only instances. The node's status
 			// row is updated separately below.
-			table.Clear();
+			discoverTable.Clear();
 			// Deletes shared rows for this IP and each reported instance name, so Merge replaces
 			// the entries instead of duplicating them.
-			rowArray3 = repository.Instances.Select();
-			num3 = rowArray3.Length - 1;
-			while (num3 > -1)
+			reportedInstances = repository.Instances.Select();
+			instanceIndex = reportedInstances.Length - 1;
+			while (instanceIndex > -1)
 			{
-				row2 = null;
-				row2 = rowArray3[num3];
-				filterExpression = string.Format(" SystemName='{0}' AND InstanceName='{1}'", EscapeFilterValue(str7), EscapeFilterValue(row2["InstanceName"]));
-				rowArray2 = m_staticSQLRepository.Instances.Select(filterExpression);
-				num2 = rowArray2.Length - 1;
-				while (num2 > -1)
+				instanceRow = reportedInstances[instanceIndex];
+				filterExpression = string.Format(" SystemName='{0}' AND InstanceName='{1}'", EscapeFilterValue(ip), EscapeFilterValue(instanceRow["InstanceName"]));
+				sharedInstanceRows = m_staticSQLRepository.Instances.Select(filterExpression);
+				int sharedRowIndex = sharedInstanceRows.Length - 1;
+				while (sharedRowIndex > -1)
 				{
-					rowArray2[num2].Delete();
-					num2--;
+					sharedInstanceRows[sharedRowIndex].Delete();
+					sharedRowIndex--;
 				}
-				num3--;
+				instanceIndex--;
 			}
 			m_staticSQLRepository.Merge(repository, false);
 			// Setting this re-checks the constraints and throws on a violation, which sends the
 			// deletions and merge to RejectChanges.
 			m_staticSQLRepository.EnforceConstraints = true;
-			table2 = m_staticSQLRepository.Tables["Discover"];
+			sharedDiscoverTable = m_staticSQLRepository.Tables["Discover"];
 			separator = new char[] { ':' };
-			strArray = m_currentNode.Split(separator);
-			str2 = null;
-			str2 = strArray[0];
-			str4 = string.Format("IP= '{0}'", EscapeFilterValue(str2));
-			rowArray = table2.Select(str4);
-			row = null;
-			for (num2 = 0; num2 < rowArray.Length; num2++)
+			nodeParts = m_currentNode.Split(separator);
+			nodeIP = nodeParts[0];
+			nodeFilter = string.Format("IP= '{0}'", EscapeFilterValue(nodeIP));
+			nodeRows = sharedDiscoverTable.Select(nodeFilter);
+			for (nodeRowIndex = 0; nodeRowIndex < nodeRows.Length; nodeRowIndex++)
 			{
-				row = rowArray[num2];
-				row["ErrorCode"] = num4;
-				row["ErrorString"] = str;
+				nodeRow = nodeRows[nodeRowIndex];
+				nodeRow["ErrorCode"] = errorCode;
+				nodeRow["ErrorString"] = errorString;
 			}
 			// Commits the deletions and merge. Until this point, RejectChanges can still restore
 			// the deleted rows.
 			m_staticSQLRepository.AcceptChanges();
 		}
-		catch (Exception exception1)
+		catch (Exception exception)
 		{
-			exception = exception1;
 			base.GetLogObject().LogDebugMsg(0, 1, "CSQLPluginProxy::OnDiscover", "Exception Occurred");
-			string str5 = null;
+			string message = null;
 			if (exception.Message == null)
 			{
-				str5 = "";
+				message = "";
 			}
 			else
 			{
-				str5 = exception.Message;
+				message = exception.Message;
 			}
-			base.GetLogObject().LogDebugMsg(0, 1, "CSQLPluginProxy::OnDiscover", str5);
+			base.GetLogObject().LogDebugMsg(0, 1, "CSQLPluginProxy::OnDiscover", message);
 			// Reverts every pending change in the shared set, including edits from OnError or
 			// UpdateResult made since the last AcceptChanges.
 			m_staticSQLRepository.RejectChanges();
@@ -179,72 +158,56 @@ public class CSQLPluginProxy : CPlugin, IDisposable
 
 	public override int Commit(string currentNode, string pData)
 	{
-		int num = 0;
-		return num;
+		return 0;
 	}
 
 	public override int Commit()
 	{
-		int num = 0;
-		return num;
+		return 0;
 	}
 
 	public override int OnCommit(DataTable pCommitTable)
 	{
-		int num = 0;
-		return num;
+		return 0;
 	}
 
 	public override int GetDataRW(ref DataSet pdataSet)
 	{
 		// Returns the shared repository itself, the same object discovery locks on.
 		pdataSet = m_staticSQLRepository;
-		int num = 0;
-		return num;
+		return 0;
 	}
 
 	public override int SetBoundPlugin(CCCommonInterfaces.IPluginRemote pBoundPlugin)
 	{
 		m_BoundRemotePlugin = pBoundPlugin;
-		int num = 0;
-		return num;
+		return 0;
 	}
 
 	public override int GetBoundPlugin(ref CCCommonInterfaces.IPluginRemote ppBoundPlugin)
 	{
 		ppBoundPlugin = m_BoundRemotePlugin;
-		int num = 0;
-		return num;
+		return 0;
 	}
 
 	public override int OnError(DataRow failedrow, Exception ex)
 	{
-		DataRow row;
-		DataTable table;
-		DataRow[] rowArray;
-		string iD;
-		Exception exception;
-		int num2;
-		string filterExpression;
-		string str4;
-		string tableName;
-		DataTable table2 = null;
-		tableName = null;
-		table = null;
-		iD = null;
-		str4 = null;
-		filterExpression = null;
-		rowArray = null;
-		row = null;
-		exception = null;
+		DataRow row = null;
+		DataTable table = null;
+		DataRow[] rowArray = null;
+		string iD = null;
+		int rowIndex;
+		string filterExpression = null;
+		string logMessage = null;
+		string tableName = null;
+		DataTable failedTable = null;
 		base.GetLogObject().LogDebugMsg(3, 2, "CSQLPluginProxy::OnError", "Entered");
 		Console.WriteLine("OnError");
 		Monitor.Enter(m_staticSQLRepository);
 		try
 		{
-			table2 = failedrow.Table;
-			tableName = table2.TableName;
-			table = null;
+			failedTable = failedrow.Table;
+			tableName = failedTable.TableName;
 			// A failed row from a Commit table marks Commit rows. Any other table marks Discover
 			// rows.
 			if (0 == string.Compare(tableName, "Commit"))
@@ -256,23 +219,21 @@ public class CSQLPluginProxy : CPlugin, IDisposable
 				table = m_staticSQLRepository.Tables["Discover"];
 			}
 			iD = failedrow["IP"] as string;
-			str4 = string.Format("Discovery failed for the node '{0}'", iD);
-			base.GetLogObject().LogDebugMsg(3, 2, "CSQLPluginProxy::OnError", str4);
+			logMessage = string.Format("Discovery failed for the node '{0}'", iD);
+			base.GetLogObject().LogDebugMsg(3, 2, "CSQLPluginProxy::OnError", logMessage);
 			filterExpression = string.Format("IP= '{0}'", EscapeFilterValue(iD));
 			rowArray = table.Select(filterExpression);
-			row = null;
-			for (num2 = 0; num2 < rowArray.Length; num2++)
+			for (rowIndex = 0; rowIndex < rowArray.Length; rowIndex++)
 			{
-				row = rowArray[num2];
+				row = rowArray[rowIndex];
 				// Error code 3 marks a node-level failure. These edits stay pending until the next
 				// AcceptChanges.
 				row["ErrorCode"] = 3;
 				row["ErrorString"] = ex.Message;
 			}
 		}
-		catch (Exception exception1)
+		catch (Exception exception)
 		{
-			exception = exception1;
 			base.GetLogObject().LogDebugMsg(3, 2, "CSQLPluginProxy::OnError", exception.Message);
 		}
 		finally
@@ -285,19 +246,14 @@ public class CSQLPluginProxy : CPlugin, IDisposable
 
 	public void UpdateResult(int isDiscovery, string iD, int hResult, string msg, string mode)
 	{
-		DataRow row;
-		int num;
+		DataRow row = null;
+		int rowIndex;
 		DataTable table = null;
-		DataRow[] rowArray;
-		Exception exception;
+		DataRow[] rowArray = null;
 		string filterExpression = null;
-		rowArray = null;
-		row = null;
-		exception = null;
 		Monitor.Enter(m_staticSQLRepository);
 		try
 		{
-			table = null;
 			if (0 != isDiscovery)
 			{
 				table = m_staticSQLRepository.Tables["Discover"];
@@ -310,10 +266,9 @@ public class CSQLPluginProxy : CPlugin, IDisposable
 			// place.
 			filterExpression = string.Format("ID= '{0}'", EscapeFilterValue(iD));
 			rowArray = table.Select(filterExpression);
-			row = null;
-			for (num = 0; num < rowArray.Length; num++)
+			for (rowIndex = 0; rowIndex < rowArray.Length; rowIndex++)
 			{
-				row = rowArray[num];
+				row = rowArray[rowIndex];
 				row["ErrorCode"] = hResult;
 				if (null != msg)
 				{
@@ -325,9 +280,8 @@ public class CSQLPluginProxy : CPlugin, IDisposable
 				}
 			}
 		}
-		catch (Exception exception1)
+		catch (Exception exception)
 		{
-			exception = exception1;
 			throw exception;
 		}
 		finally
