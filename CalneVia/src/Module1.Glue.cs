@@ -112,8 +112,8 @@ internal enum INSTALL_MODE
 /// </summary>
 internal partial class Module1
 {
-    internal static uint __native_dllmain_reason = 4294967295u;
-    internal static uint __native_vcclrit_reason = 4294967295u;
+    internal static uint __native_dllmain_reason = uint.MaxValue;
+    internal static uint __native_vcclrit_reason = uint.MaxValue;
     internal static __enative_startup_state __native_startup_state;
 
     internal static bool ep;

@@ -491,22 +491,22 @@ internal partial class Module1
     internal static Boolean IsDllMainNotFired()
     {
         // All bits set (uint.MaxValue) marks a reason that has never been recorded.
-        return (__native_dllmain_reason == 4294967295u ? ((Byte)(1)) : ((Byte)(0))) != 0;
+        return __native_dllmain_reason == uint.MaxValue;
     }
     [return: MarshalAs(UnmanagedType.U1)]
     internal static Boolean IsDllMainProcessAttach()
     {
-        return (__native_dllmain_reason == 1u ? ((Byte)(1)) : ((Byte)(0))) != 0;
+        return __native_dllmain_reason == 1u;
     }
     [return: MarshalAs(UnmanagedType.U1)]
     internal static Boolean IsDllMainProcessDetach()
     {
-        return (__native_dllmain_reason == 0u ? ((Byte)(1)) : ((Byte)(0))) != 0;
+        return __native_dllmain_reason == 0u;
     }
     [return: MarshalAs(UnmanagedType.U1)]
     internal static Boolean IsVcclritFired()
     {
-        return (__native_vcclrit_reason != 4294967295u ? ((Byte)(1)) : ((Byte)(0))) != 0;
+        return __native_vcclrit_reason != uint.MaxValue;
     }
     [return: MarshalAs(UnmanagedType.U1)]
     internal static Boolean ShouldSkipNativeShutdown()
@@ -514,9 +514,9 @@ internal partial class Module1
         // Native shutdown is skipped when DllMain never recorded a reason (all bits set), when the
         // vcclrit reason has been set, or when the recorded reason is neither process attach (1)
         // nor process detach (0).
-        if (__native_dllmain_reason == 4294967295u)
+        if (__native_dllmain_reason == uint.MaxValue)
             return true;
-        if (__native_vcclrit_reason != 4294967295u)
+        if (__native_vcclrit_reason != uint.MaxValue)
             return true;
         return __native_dllmain_reason != 1u && __native_dllmain_reason != 0u;
     }
@@ -867,7 +867,7 @@ internal partial class Module1
     [return: MarshalAs(UnmanagedType.U1)]
     internal static Boolean HasThreadData()
     {
-        return (mh() != null ? ((Byte)(1)) : ((Byte)(0))) != 0;
+        return mh() != null;
     }
     [DebuggerStepThrough]
     internal unsafe static void EnsureThreadData()
