@@ -10,15 +10,15 @@ export TEMP="${TEMP:-${TMPDIR:-/tmp}}"
 export FONTCONFIG_FILE="$STUBS_DIR/fonts.conf"
 # Sign-in stand-ins check DOMAIN<TAB>user<TAB>password lines in this file.
 export STUB_ACCOUNTS="$STUBS_DIR/accounts.txt"
-# 009: SFMH InstallDir -> stubs/sfmh/ (xprtlc stand-in); the management server's state, one folder per server that is up.
+# Alvovio.VCS.AgentPack: SFMH InstallDir -> stubs/sfmh/ (xprtlc stand-in); the management server's state, one folder per server that is up.
 sed -i "s|@STUBS_DIR@|$STUBS_DIR|" "$MONO_REGISTRY_PATH/LocalMachine/software/alvovio/sfmh/values.xml"; export XPRTL_SERVER_DIR="${XPRTL_SERVER_DIR:-${TMPDIR:-/tmp}/sfmh-server}"; mkdir -p "$XPRTL_SERVER_DIR/127.0.0.1"
-# vCenter stand-in (012): the inventory file vCenterDiscoveryHelper reads.
+# vCenter stand-in (Alvovio.VCSControl): the inventory file vCenterDiscoveryHelper reads.
 export VCENTER_INVENTORY="$STUBS_DIR/vcenter/inventory.xml"
-# Cluster engine stand-in (010 WizardCore): the cluster configuration it reads and commits, seeded from stubs/ClusterEngine/cluster.xml.
+# Cluster engine stand-in (WizardCore): the cluster configuration it reads and commits, seeded from stubs/ClusterEngine/cluster.xml.
 export VCS_CLUSTER_CONFIG="${TMPDIR:-/tmp}/commoncnfg-cluster.xml"; sed "s|@HOST@|$(hostname)|g" "$STUBS_DIR/ClusterEngine/cluster.xml" > "$VCS_CLUSTER_CONFIG"
 # Installer core stand-in (stubs/native/calneviacore): its product catalogue and this system's install state.
 export CALNEVIA_DIR="${CALNEVIA_DIR:-$STUBS_DIR/calnevia}"
 # Windows services stand-in (stubs/System.ServiceProcess): one state file per service in a writable copy of stubs/services.
 export CC_SERVICES_DIR="${TMPDIR:-/tmp}/commoncnfg-services"; rm -rf "$CC_SERVICES_DIR" && cp -r "$STUBS_DIR/services" "$CC_SERVICES_DIR"
-# The type update engine 002 starts from bin/PMTypeUpdate finds the assemblies of bin/ here.
+# The type update engine Alvovio.AgentPack starts from bin/PMTypeUpdate finds the assemblies of bin/ here.
 export MONO_PATH="$(cd "$STUBS_DIR/.." && pwd)/bin${MONO_PATH:+:$MONO_PATH}"

@@ -1,4 +1,4 @@
-// Stands in for WMI (the framework's System.Management): the members 007, 010 and 012 call.
+// Stands in for WMI (the framework's System.Management): the members Alvovio.CCF.Controls, Alvovio.VCS.Wizards and Alvovio.VCSControl call.
 // A query or class path is answered by the WmiProvider that names its class; a provider is any
 // subclass of WmiProvider in this assembly, so a new class is one more file beside this one.
 using System.Collections;

@@ -1,6 +1,6 @@
 #!/usr/bin/env python3
 # Stands in for SQL Server and its Browser service on this machine (127.0.0.1 only): a small
-# TDS responder for the catalog queries of the SQL discovery plug-in (005 DiscoverDatabase).
+# TDS responder for the catalog queries of the SQL discovery plug-in (SQLDiscovery's DiscoverDatabase).
 # Usage: tds_responder.py <data file>   (stubs/sqlserver/databases.txt)
 # - Browser: answers an instance-name query on UDP 1434 with the instance's TCP port.
 # - Each INSTANCE line of the data file gets a TCP listener on its port; a connection is refused

@@ -250,7 +250,7 @@ namespace Alvovio.VCS.Wizards
         {
             return string.Format(_resourceCulture, Err_40011_MultipleOlapSelectedError, arg0);
         }
-        // The messages of the SQL wizard step (010).
+        // The messages of the SQL wizard step.
         internal static string Err_30001_SQLDATA_REGREPDATA_SAME
         {
             get

@@ -1,5 +1,5 @@
 /*
- * Stand-in for the native installer core that 013 CalneVia's Module1 imports (library
+ * Stand-in for the native installer core that CalneVia's Module1 imports (library
  * "calneviacore", loaded by Mono as libcalneviacore.so from the assemblies' folder).
  * It answers from local facts: its own folder, this host's name, domain and OS, the product
  * catalogue ($CALNEVIA_DIR/catalogue.txt) and what is installed here ($CALNEVIA_DIR/state.txt).
