@@ -107,7 +107,7 @@ public abstract class CPluginRemoteBase:MarshalByRefObject, CCCommonInterfaces.I
         UndoImpersonation();
     }
 
-    public virtual int Commit(int hSession,ref DataSet __unnamed001,string __unnamed002)
+    public virtual int Commit(int hSession,ref DataSet dsCommit,string strTableName)
     {
         int iRc = 1;
         return iRc;
@@ -169,23 +169,23 @@ public abstract class CPluginRemoteBase:MarshalByRefObject, CCCommonInterfaces.I
         return logContext;
     }
 
-    public virtual int GetLastError(int hSession,ref string __unnamed001)
+    public virtual int GetLastError(int hSession,ref string strError)
     {
         Object oLastError = null;
-        __unnamed001 = null;
+        strError = null;
         
         oLastError = m_CtxHolder.GetValue(hSession, "LAST_ERROR");
         if(oLastError != null)
         {
-            __unnamed001 = (string)oLastError;
+            strError = (string)oLastError;
         }
 
-        return (__unnamed001 != null) ? GlobalConstants.VXCCF_SUCCESS : GlobalConstants.VXCCFERROR;
+        return (strError != null) ? GlobalConstants.VXCCF_SUCCESS : GlobalConstants.VXCCFERROR;
     }
 
-    public virtual int SetLastError(int hSession, string __unnamed001)
+    public virtual int SetLastError(int hSession, string strError)
     {
-        m_CtxHolder.AddValue(hSession, "LAST_ERROR", __unnamed001);
+        m_CtxHolder.AddValue(hSession, "LAST_ERROR", strError);
         int iRc = GlobalConstants.VXCCF_SUCCESS;
         return iRc;
     }
