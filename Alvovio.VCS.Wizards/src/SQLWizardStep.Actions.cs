@@ -407,16 +407,16 @@ namespace Alvovio.VCS.Wizards
 										}
 									}
 									// Then build the Hstorage configuration for the instances
+									bool bStorageBuilt = true;
 									foreach( SQLWizardStepRep.SQLServerRow serverRowSQL in sqlWizardRepository.SQLServer.Rows )
 									{
 										if( !serverRowSQL.IsResourceHandleNull() && serverRowSQL.IsSelected)
 										{
 
-											// Each call overwrites the flag, so only the last
-											// selected instance's result decides whether the user
-											// can go on. An earlier failure is hidden by a later
-											// success.
-											sqlWizardRepository.CanGoNext[0].CanGoNextPage = buildStorageResourcesForSqlInstance(serverRowSQL);
+											// Every selected instance is built, and the user can go
+											// on only when all of them succeeded.
+											bStorageBuilt = buildStorageResourcesForSqlInstance(serverRowSQL) && bStorageBuilt;
+											sqlWizardRepository.CanGoNext[0].CanGoNextPage = bStorageBuilt;
 										}
 									}
 		

@@ -262,6 +262,21 @@ namespace SQLWizard.Tests
 			Assert.Equal(bGoesOn, m_rep.CanGoNext[0].CanGoNextPage);
 		}
 
+		// Two selected instances of one version: the first, MSSQLSERVER, uses the volume T:, which is no shared drive.
+		[Fact]
+		public void StorageThatFailsForAnEarlierInstanceStillStopsTheWizard()
+		{
+			LoadAndDiscover(ServiceGroupMode.NEWGROUP, "", "SQLVS");
+			SelectSQL2008();
+			SQLWizardStepRep.SQLServerRow first = Instance("MSSQLSERVER");
+			first.SQLVersion = "SQLServer2008";
+			first.IsSelected = true;
+			m_rep.Volume.Rows.Add("T:", "MSSQLSERVER");
+			ConfigureStorage();
+			Assert.Contains(m_gui.m_messages, m => m.Contains("MSSQLSERVER") && m.Contains("T:"));
+			Assert.False(m_rep.CanGoNext[0].CanGoNextPage);
+		}
+
 		[Fact]
 		public void GroupOfAnotherApplicationIsRefused()
 		{
