@@ -205,12 +205,15 @@ namespace Alvovio.VCS.AgentPack
             xprtlcProcess = new Process();
             xprtlcProcess.StartInfo.FileName = xprtcPath;
             string url = QuoteArgument("https://" + systemName + ":" + xprtlPort + "/" + scriptName);
+            string standardInput = null;
             logContex.LogInfo(fName, "URL is " + url);
             try
             {
                 // scriptArgs starts with "?", so a length of 1 means there are no pairs. Each
                 // ';'-separated pair becomes its own quoted -d argument, so a value containing ';'
-                // is split into two arguments.
+                // is split into two arguments. The client's root password pair is written to
+                // xprtlc's standard input instead (-d @-), so it is not on the command line, where
+                // other local processes could read it.
                 if (scriptArgs != null && scriptArgs.Length > 1)
                 {
                     char[] separator = { ';' };
@@ -218,6 +221,12 @@ namespace Alvovio.VCS.AgentPack
                     /* skip first char as it always contains ? */
                     foreach (string argument in argArray)
                     {
+                        if (argument.StartsWith(URLArgument.ClientRootPwd + "="))
+                        {
+                            standardInput = argument;
+                            url += " -d @-";
+                            continue;
+                        }
                         url += " -d " + QuoteArgument(argument);
                     }
                 }
@@ -270,12 +279,18 @@ namespace Alvovio.VCS.AgentPack
             xprtlcProcess.StartInfo.WindowStyle = ProcessWindowStyle.Hidden;
             xprtlcProcess.StartInfo.RedirectStandardOutput = true;
             xprtlcProcess.StartInfo.RedirectStandardError = true;
+            xprtlcProcess.StartInfo.RedirectStandardInput = standardInput != null;
             xprtlcProcess.EnableRaisingEvents = true;
             xprtlcProcess.Exited += new EventHandler(XprtlcExited);
             logContex.LogError(fName, "launching " + HideSecrets(xprtlcProcess.StartInfo.Arguments));
             processDoneEvent = new AutoResetEvent(false);
             xprtlcProcess.ErrorDataReceived += new DataReceivedEventHandler(XprtlcErrorOutputHandler);
             xprtlcProcess.Start();
+            if (standardInput != null)
+            {
+                xprtlcProcess.StandardInput.Write(standardInput);
+                xprtlcProcess.StandardInput.Close();
+            }
             xprtlcProcess.BeginErrorReadLine();
             logContex.LogError(fName, "waiting for " + HideSecrets(xprtlcProcess.StartInfo.Arguments));
             /* wait unitil XprtlcExited is called. https://support.microsoft.com/default.aspx?scid=kb;EN-US;324572 */
@@ -349,9 +364,8 @@ namespace Alvovio.VCS.AgentPack
             {
                 return arguments;
             }
-            // Everything after CLIENT_ROOT_PASSWORD= is cut off, not just the value. DeployClient
-            // appends the password as the last -d argument, so only that value is lost from the
-            // log.
+            // Everything after CLIENT_ROOT_PASSWORD= is cut off, not just the value. conectURL
+            // sends the password through standard input, so it does not reach the arguments.
             return arguments.Substring(0, index + passwordKey.Length) + "*****";
         }
 
