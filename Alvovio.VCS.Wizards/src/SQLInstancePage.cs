@@ -48,6 +48,25 @@ namespace Alvovio.VCS.Wizards
             // if that has not run, this line throws.
             sqlWizardStepRep.RegRepVolume.AddRegRepVolumeRow(RegRepVolume.Text);
 
+            // The instance is kept, as selected, with its ID, its services and the volumes it
+            // uses; a discovered instance of the same name is updated.
+            DataRow[] foundRow = sqlWizardStepRep.SQLServer.Select("InstanceName = '" + InstanceName.Text + "'");
+            SQLWizardStepRep.SQLServerRow instanceRow = (SQLWizardStepRep.SQLServerRow)(foundRow.Length > 0 ? foundRow[0] : sqlWizardStepRep.SQLServer.NewRow());
+            instanceRow.InstanceName = InstanceName.Text;
+            instanceRow.InstanceID = InstanceID.Text;
+            instanceRow.IsSelected = true;
+            instanceRow.IsAgSelected = AgentServiceCheck.Checked;
+            instanceRow.IsAnalysisSelected = AnalysisCheck.Checked;
+            instanceRow.IsMSSearchSelected = MSSearchCheck.Checked;
+            if (foundRow.Length == 0)
+            {
+                sqlWizardStepRep.SQLServer.AddSQLServerRow(instanceRow);
+            }
+            foreach (ListViewItem volume in VolumeList.Items)
+            {
+                sqlWizardStepRep.Volume.Rows.Add(volume.Text, instanceRow.InstanceName);
+            }
+
             // An empty name is listed as "Default instance".
             if (string.IsNullOrEmpty(InstanceName.Text))
             {

@@ -170,6 +170,31 @@ namespace SQLWizardPages.Tests
 			Assert.Equal(0, page.OnWizardNext());
 		}
 
+		// Add SQL Instance keeps the instance: a discovered one is updated, a new one is added.
+		[Fact]
+		public void InstancePage_KeepsTheAddedInstancesWithTheirServicesAndVolumes()
+		{
+			AddInstance("INST1", "SQLServer2008", false);
+			SQLInstancePage page = NewPage<SQLInstancePage>();
+			page.OnSetActive();
+			foreach (string strName in new[] { "INST1", "INST2" })
+			{
+				Field<TextBox>(page, "InstanceName").Text = strName;
+				Field<TextBox>(page, "InstanceID").Text = "MSSQL10." + strName;
+				Field<CheckBox>(page, "AgentServiceCheck").Checked = strName == "INST2";
+				Field<TextBox>(page, "VolumeName").Text = strName == "INST1" ? "S:" : "T:";
+				Raise(page, "AddVolume_Click", EventArgs.Empty);
+				Raise(page, "button1_Click", EventArgs.Empty);
+			}
+
+			Assert.Equal(new[] { "INST1", "INST2" }, m_rep.SQLServer.Rows.Cast<SQLWizardStepRep.SQLServerRow>().Select(r => r.InstanceName));
+			Assert.All(m_rep.SQLServer.Rows.Cast<SQLWizardStepRep.SQLServerRow>(), r => Assert.True(r.IsSelected));
+			Assert.Equal("MSSQL10.INST2", m_rep.SQLServer[1].InstanceID);
+			Assert.Equal(new[] { false, true }, new[] { m_rep.SQLServer[0].IsAgSelected, m_rep.SQLServer[1].IsAgSelected });
+			Assert.Equal("S:", Assert.Single(m_rep.SQLServer[0].GetVolumeRows()).MountPoint);
+			Assert.Equal("T:", Assert.Single(m_rep.SQLServer[1].GetVolumeRows()).MountPoint);
+		}
+
 		[Fact]
 		public void DatabaseDetail_ReportHasASectionForEachTreeNode()
 		{
